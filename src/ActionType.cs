@@ -1,0 +1,92 @@
+namespace ixtalio
+{
+	/// <summary>
+	/// Stored as a byte, so the numeric values are part of the recorded data; keep each group's
+	/// base number fixed when adding members.
+	/// </summary>
+	public enum ActionType : byte
+	{
+		None,
+		StrokesGroupCreate,
+		StrokesDrawProperty,
+		StrokesMove,
+		StrokesBoundsChange,
+		StrokesRemove,
+		StrokesReserved1,
+		StrokesReserved2,
+		StrokesReserved3,
+		/// <summary>
+		/// Each kind starts a new block of ten; the Reserved members hold spare slots in the block.
+		/// </summary>
+		LineDraw = 11,
+		LineDrawProperty,
+		LinePointMove,
+		LineRemove,
+		LineReserved1,
+		LineReserved2,
+		LineReserved3,
+		ShapeDraw = 21,
+		ShapeDrawProperty,
+		ShapeMove,
+		ShapeBoundsChange,
+		ShapeRemove,
+		ShapeReserved1,
+		ShapeReserved2,
+		ShapeReserved3,
+		/// <summary>
+		/// The FLV block runs from 31 to 41, so the next block starts at 51.
+		/// </summary>
+		FLVUse = 31,
+		FLVMediaPlay,
+		FLVMediaPause,
+		FLVMediaStop,
+		FLVMediaPosition,
+		FLVMove,
+		FLVBoundsChange,
+		FLVRemove,
+		FLVReserved1,
+		FLVReserved2,
+		FLVReserved3,
+		SWFUse = 51,
+		SWFMouseDown,
+		SWFMove,
+		SWFBoundsChange,
+		SWFRemove,
+		SWFReserved1,
+		SWFReserved2,
+		SWFReserved3,
+		ImageUse = 61,
+		ImageMove,
+		ImageBoundsChange,
+		ImageRemove,
+		ImageReserved1,
+		ImageReserved2,
+		ImageReserved3,
+		MP3Use = 71,
+		MP3MediaPlay,
+		MP3MediaPause,
+		MP3MediaStop,
+		MP3MediaPosition,
+		MP3Move,
+		MP3Remove,
+		MP3Reserved1,
+		MP3Reserved2,
+		MP3Reserved3,
+		XMLTextUse = 91,
+		XMLTextMove,
+		XMLTextRemove,
+		XMLTextReserved1,
+		XMLTextReserved2,
+		XMLTextReserved3,
+		PopBlinkerShow = 101,
+		PopBlinkerMove,
+		PopBlinkerRemove,
+		PopBlinkerReserved1,
+		PopBlinkerReserved2,
+		PopBlinkerReserved3,
+		PageViewPortChange = 111,
+		PointerStickStart = 121,
+		PointerStickEnd,
+		JumpPoint = 131
+	}
+}

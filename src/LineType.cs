@@ -1,0 +1,11 @@
+namespace ixtalio
+{
+	public enum LineType : byte
+	{
+		/// <summary>
+		/// Starts at 1.
+		/// </summary>
+		Solid = 1,
+		Dash
+	}
+}

@@ -1,0 +1,11 @@
+namespace ixtalio
+{
+	public enum PagePlaceType : byte
+	{
+		/// <summary>
+		/// Starts at 1.
+		/// </summary>
+		IxtalioTempPage = 1,
+		IxtalioMasterPage
+	}
+}
