@@ -5,18 +5,6 @@ using System.Windows.Forms;
 namespace ixtalio
 {
     public delegate void eventDrawStrokesPen(DrawParent p_dpDrawParent);
-    public delegate void eventDrawStrokesStrokeStart(DrawParent p_dpDrawParent, int p_nStrokesGroupNo, PointF p_ptPoint);
-    public delegate void eventDrawStrokesStrokePoint(DrawParent p_dpDrawParent, int p_nStrokesGroupNo, PointF p_ptPoint);
-    public delegate void eventDrawStrokesStrokeEnd(DrawParent p_dpDrawParent, int p_nStrokesGroupNo, PointF p_ptPoint);
-    public delegate void eventDrawMove(DrawParent p_dpDrawParent, float p_nX, float p_nY);
-    public delegate void eventDrawBoundsChanged(DrawParent p_dpDrawParent, float p_nX, float p_nY, float p_nWidth, float p_nHeight);
-    public delegate void eventDrawLinePointChanging(DrawParent p_dpDrawParent, int p_nGroupNo, int p_nPointIndex);
-    public delegate void eventDrawLinePointChanged(DrawParent p_dpDrawParent, int p_nGroupNo, int p_nPointIndex);
-    public delegate void eventDrawMediaPlay(DrawParent p_dpDrawParent);
-    public delegate void eventDrawMediaPause(DrawParent p_dpDrawParent);
-    public delegate void eventDrawMediaStop(DrawParent p_dpDrawParent);
-    public delegate void eventDrawMediaPosition(DrawParent p_dpDrawParent, float p_fPosition);
-    public delegate void eventDrawMouseDown(DrawParent p_dpDrawParent, MouseEventArgs e);
 
     /// <summary>
     /// Base for elements placed on the ink panel; while selected, the element owns a BandBox on the

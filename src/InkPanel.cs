@@ -8,9 +8,6 @@ using Microsoft.StylusInput.PluginData;
 
 namespace ixtalio
 {
-    public delegate void eventStylusPenDown(int p_nStrokesGroupNo, PointF p_ptPoint);
-    public delegate void eventStylusPenMove(int p_nStrokesGroupNo, PointF p_ptPoint);
-    public delegate void eventStylusPenUp(int p_nStrokesGroupNo, PointF p_ptPoint);
 
     /// <summary>
     /// Panel that doubles as an async stylus plugin: it turns pen packets into down, move and up

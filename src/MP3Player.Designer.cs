@@ -7,11 +7,6 @@ using Un4seen.Bass;
 
 namespace ixtalio
 {
-    public delegate void eventMP3Play(int p_nPosition);
-    public delegate void eventMP3Pause();
-    public delegate void eventMP3Stop();
-    public delegate void eventMP3Position(int p_nPosition);
-    public delegate void eventMP3MouseDown(MouseButtons p_enumMouseButtons, float p_fX, float p_fY);
 
 	public class MP3Player : UserControl
 	{
