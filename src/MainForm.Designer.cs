@@ -1133,6 +1133,7 @@ namespace ixtalio
             this.miModify.Name = "miModify";
             this.miModify.Size = new System.Drawing.Size(43, 20);
             this.miModify.Text = "편집";
+            this.miModify.DropDownOpening += new System.EventHandler(this.miModify_DropDownOpening);
             // 
             // miScenario
             // 
@@ -1232,6 +1233,7 @@ namespace ixtalio
             this.miDefaultPageSize.Name = "miDefaultPageSize";
             this.miDefaultPageSize.Size = new System.Drawing.Size(211, 22);
             this.miDefaultPageSize.Text = "기본 페이지 크기";
+            this.miDefaultPageSize.DropDownOpening += new System.EventHandler(this.miDefaultPageSize_DropDownOpening);
             // 
             // miPageSize800x800
             // 

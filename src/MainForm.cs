@@ -1154,9 +1154,9 @@ namespace ixtalio
             rowItem.Tag = p_aiActionItem;
 
             cell = rowItem.Cells[0];
-            cell.Value = ViewUtil.GetActionTypeIcon(p_aiActionItem.ActionType);
+            cell.Value = ViewUtil.GetActionTypeIcon((ActionType)p_aiActionItem.ActionType);
             cell = rowItem.Cells[1];
-            cell.Value = ViewUtil.GetActionName(p_aiActionItem.ActionType) + "(" + p_aiActionItem.FrameNo.ToString() + "-" + p_aiActionItem.EndFrameNo.ToString() + ")";
+            cell.Value = ViewUtil.GetActionName((ActionType)p_aiActionItem.ActionType) + "(" + p_aiActionItem.FrameNo.ToString() + "-" + p_aiActionItem.EndFrameNo.ToString() + ")";
             cell = rowItem.Cells[2];
             cell.Value = ViewUtil.GetMinuteSecondFromMP3Frames(p_aiActionItem.FrameNo);
 
@@ -2029,11 +2029,11 @@ namespace ixtalio
         }
 
         /// <summary>
-        /// A slot with NoAction draws nothing. The same holds for all four slots.
+        /// A slot with None draws nothing. The same holds for all four slots.
         /// </summary>
         private void panelQuickTool1_Paint(object sender, PaintEventArgs e)
         {
-            if (m_tbToolBox.Quick1ToolType != ToolType.NoAction)
+            if (m_tbToolBox.Quick1ToolType != ToolType.None)
             {
                 DrawQuickToolPreview(e.Graphics, m_tbToolBox.Quick1ToolType, m_tbToolBox.Quick1ShapeType, m_tbToolBox.Quick1DrawProperty);
             }
@@ -2041,7 +2041,7 @@ namespace ixtalio
 
         private void panelQuickTool2_Paint(object sender, PaintEventArgs e)
         {
-            if (m_tbToolBox.Quick2ToolType != ToolType.NoAction)
+            if (m_tbToolBox.Quick2ToolType != ToolType.None)
             {
                 DrawQuickToolPreview(e.Graphics, m_tbToolBox.Quick2ToolType, m_tbToolBox.Quick2ShapeType, m_tbToolBox.Quick2DrawProperty);
             }
@@ -2049,7 +2049,7 @@ namespace ixtalio
 
         private void panelQuickTool3_Paint(object sender, PaintEventArgs e)
         {
-            if (m_tbToolBox.Quick3ToolType != ToolType.NoAction)
+            if (m_tbToolBox.Quick3ToolType != ToolType.None)
             {
                 DrawQuickToolPreview(e.Graphics, m_tbToolBox.Quick3ToolType, m_tbToolBox.Quick3ShapeType, m_tbToolBox.Quick3DrawProperty);
             }
@@ -2057,7 +2057,7 @@ namespace ixtalio
 
         private void panelQuickTool4_Paint(object sender, PaintEventArgs e)
         {
-            if (m_tbToolBox.Quick4ToolType != ToolType.NoAction)
+            if (m_tbToolBox.Quick4ToolType != ToolType.None)
             {
                 DrawQuickToolPreview(e.Graphics, m_tbToolBox.Quick4ToolType, m_tbToolBox.Quick4ShapeType, m_tbToolBox.Quick4DrawProperty);
             }

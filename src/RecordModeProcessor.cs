@@ -568,7 +568,7 @@ namespace ixtalio
             // Pointer moves are sampled only while no button is held. They produce packets but no
             // timeline rows, unlike the start and end actions.
             if( e.Button == MouseButtons.None && ToolBox.ToolType == ToolType.PointerStickTool ) {
-                Byte    _u8PacketType   = (Byte)PacketType.PointerStickMove;
+                Byte    _u8PacketType   = (Byte)PacketType.PointerStickPoint;
                 UInt32  _u32FrameNo     = this.GetCurrentMP3FrameNoInRecordMode();
                 UInt32  _u32DrawNo      = 0;
                 PacketItem  _pkStick    = CurrentPageItem.CreatePacket( _u8PacketType, _u32FrameNo, _u32DrawNo );
@@ -1211,7 +1211,7 @@ namespace ixtalio
         //  획 그룹 중에서 획 그리기 시작할 때
         public void onDrawStrokesStrokeStartInRecordMode( DrawParent p_dpDraw )
         {
-            Byte            _type       = (Byte) PacketType.StrokesReserved1;
+            Byte            _type       = (Byte) PacketType.StrokesStrokeStart;
             UInt32          _frame      = this.GetCurrentMP3FrameNoInRecordMode();
             UInt32          _drawNo     = p_dpDraw.DrawNo;
             // Stroke start, point and end only create packets. No action row is added, so they do
@@ -1221,7 +1221,7 @@ namespace ixtalio
         //  획 그룹 중에서 획 점 추가할 때
         public void onDrawStrokesStrokePointInRecordMode( DrawParent p_dpDraw, float p_fX, float p_fY )
         {
-            Byte            _type       = (Byte) PacketType.StrokesReserved2;
+            Byte            _type       = (Byte) PacketType.StrokesStrokePoint;
             UInt32          _frame      = this.GetCurrentMP3FrameNoInRecordMode();
             UInt32          _drawNo     = p_dpDraw.DrawNo;
             PacketItem      _pktItem     = CurrentPageItem.CreatePacket( _type, _frame, _drawNo );
@@ -1231,7 +1231,7 @@ namespace ixtalio
         //  획 그룹 중에서 획 그리기 끝낼 때
         public void onDrawStrokesStrokeEndInRecordMode( DrawParent p_dpDraw )
         {
-            Byte            _type       = (Byte) PacketType.StrokesReserved3;
+            Byte            _type       = (Byte) PacketType.StrokesStrokeEnd;
             UInt32          _frame      = this.GetCurrentMP3FrameNoInRecordMode();
             UInt32          _drawNo     = p_dpDraw.DrawNo;
             PacketItem      _pktItem    = CurrentPageItem.CreatePacket( _type, _frame, _drawNo );
