@@ -1274,7 +1274,7 @@ namespace ixtalio
                 btnStop.Enabled = false;
                 dgvActionList.Enabled = true;
                 dgvResourcePool.Enabled = true;
-                btnActionPopupMenu.Enabled = ButtonEnabled.False;
+                btnActionPopupMenu.Enabled = ButtonEnabled.Container;
             }
             else if (m_enumWorkMode == WorkMode.Record)
             {
@@ -2688,6 +2688,7 @@ namespace ixtalio
             // This flag makes Stop close the pointer stick when ending a play started from this
             // item.
             m_boolRecordingPlay = true;
+            Updated = true;
 
             StartPlaying();
         }
