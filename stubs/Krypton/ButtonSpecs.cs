@@ -122,15 +122,20 @@ namespace ComponentFactory.Krypton.Toolkit
                 base.OnPaint(e);
                 return;
             }
-            e.Graphics.Clear(BackColor);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
-            using (StringFormat format = new StringFormat(StringFormatFlags.DirectionVertical))
+            Graphics g = e.Graphics;
+            g.Clear(BackColor);
+            ControlPaint.DrawBorder(g, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            // text runs bottom to top, as in a header placed at the left
+            g.TranslateTransform(0, Height);
+            g.RotateTransform(-90);
+            using (StringFormat format = new StringFormat())
             using (Brush brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
             {
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;
-                e.Graphics.DrawString(Text, Font, brush, ClientRectangle, format);
+                g.DrawString(Text, Font, brush, new RectangleF(0, 0, Height, Width), format);
             }
+            g.ResetTransform();
         }
     }
 
