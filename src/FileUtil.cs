@@ -421,7 +421,7 @@ namespace ixtalio
 				{
 					// Only blocks starting past the cut end are kept, which drops the leading
 					// range.
-					if(nCurrentPosition > p_nCutEndPositionBytes)
+					if(nCurrentPosition >= p_nCutEndPositionBytes)
 					{
 						fsWrite.Write(arrayReadBytes, 0, nReadBytes);
 					}
@@ -471,7 +471,7 @@ namespace ixtalio
 					{
 						fsWrite.Write(arrayReadBytes, 0, nReadBytes);
 					}
-					if(nCurrentPosition > p_nCutEndPositionBytes)
+					if(nCurrentPosition >= p_nCutEndPositionBytes)
 					{
 						fsWrite.Write(arrayReadBytes, 0, nReadBytes);
 					}
@@ -541,7 +541,7 @@ namespace ixtalio
 				int nCurrentPosition=0;
 				// The head of the target is copied in 144-byte blocks until the position reaches
 				// the insert point, so the split lands on the first block boundary at or after it.
-				while((nReadBytes = fsRead.Read(arrayReadBytes, 0, nReadUnitSize)) > 0)
+				while(nCurrentPosition < p_nInsertPositionInBytes && (nReadBytes = fsRead.Read(arrayReadBytes, 0, nReadUnitSize)) > 0)
 				{
 					fsWrite.Write(arrayReadBytes, 0, nReadBytes);
 					nCurrentPosition += nReadBytes;

@@ -529,6 +529,8 @@ namespace ixtalio
 			m_amActionManager.LoadActionList(strPagePath);
 
 			m_pmPacketManager.LoadPacketList(strPagePath);
+
+			m_mmMP3Manager.GetTotalFrames(strPagePath);
 		}
 
 		public void SavePage()
