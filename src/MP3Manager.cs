@@ -22,7 +22,6 @@ namespace ixtalio
 
 		public void Clear()
 		{
-			StopEncoding();
 			m_u32TotalFrames = 0;
 		}
 
