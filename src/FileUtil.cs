@@ -419,7 +419,7 @@ namespace ixtalio
 				FileStream fsWrite = new FileStream(strMp3PartFilePath, FileMode.Create, FileAccess.Write);
 				while((nReadBytes = fsRead.Read(arrayReadBytes, 0, nReadUnitSize)) > 0)
 				{
-					// Only blocks starting past the cut end are kept, which drops the leading
+					// Only blocks starting at or past the cut end are kept, which drops the leading
 					// range.
 					if(nCurrentPosition >= p_nCutEndPositionBytes)
 					{
