@@ -9,7 +9,7 @@ namespace ixtalio
 {
 	/// <summary>
 	/// FLV 동영상 플레이어. The movie is shown through a FlashControl; play/pause, stop and the
-	/// progress bar work like MP3Player, with the position kept in whole seconds.
+	/// progress bar work like MP3Player, the position (whole seconds) running on the player's clock.
 	/// </summary>
 	public class FLVPlayer : UserControl
 	{
@@ -182,7 +182,6 @@ namespace ixtalio
                 if (m_strMovieURL != "")
                 {
                     fcMovie.Movie = m_strMovieURL;
-                    fcMovie.StopPlay();
 
                     GetFLVLength();
 
@@ -249,7 +248,6 @@ namespace ixtalio
         /// </summary>
         public void PlayMovie()
         {
-            fcMovie.Play();
             m_dtPlayStart = DateTime.Now.AddSeconds(-m_nFLVPosition);
 
             if (FLVPlay != null)
@@ -269,7 +267,6 @@ namespace ixtalio
         /// </summary>
         public void PauseMovie()
         {
-            fcMovie.StopPlay();
 
             if (FLVPause != null)
             {
@@ -287,8 +284,6 @@ namespace ixtalio
         /// </summary>
         public void StopMovie()
         {
-            fcMovie.StopPlay();
-            fcMovie.Rewind();
             m_nFLVPosition = 0;
             SetProgressBar();
 
@@ -389,8 +384,6 @@ namespace ixtalio
             //동영상 끝, 정지
             if (m_nFLVPosition >= m_nFLVLength)
             {
-                fcMovie.StopPlay();
-                fcMovie.Rewind();
                 m_nFLVPosition = 0;
                 SetProgressBar();
                 timerProgressBarUpdate.Enabled = false;
