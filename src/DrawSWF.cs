@@ -61,11 +61,12 @@ namespace ixtalio
 
         /// <summary>
         /// 기록된 클릭을 재생한다. The point is in the movie's coordinates, as DrawMouseDown gave
-        /// it.
+        /// it. The press goes through the control's own mouse-down path rather than
+        /// ViewUtil.EventMouseClick, whose user32 calls do not exist under Mono.
         /// </summary>
         public void MouseDown(float p_fX, float p_fY)
         {
-            ViewUtil.EventMouseClick(m_fcFlashControl, MouseButtons.Left, new Point((int)p_fX, (int)p_fY));
+            m_fcFlashControl.OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, (int)p_fX, (int)p_fY, 0));
         }
 
         private void onFlashMouseDown(object sender, MouseEventArgs e)
