@@ -719,8 +719,8 @@ namespace ixtalio
 
                 // The bitmap is saved through a new object and disposed at once, so the source
                 // image file is not held open.
-                Bitmap firstPageBgImage = new Bitmap(firstPageBgImageSource);
-                firstPageBgImage.Save(firstPageBgImagePath, System.Drawing.Imaging.ImageFormat.Png);
+                Bitmap firstPageBgImage = new Bitmap(firstPageBgImageSource.Replace('\\', Path.DirectorySeparatorChar));
+                firstPageBgImage.Save(firstPageBgImagePath.Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Png);
                 firstPageBgImage.Dispose();
                 firstPageBgImage = null;
             }

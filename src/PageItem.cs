@@ -94,7 +94,7 @@ namespace ixtalio
 				string strNewLectureImagePath = GetLectureImagePath();
 				// This assumes a non-null value. Saving to the page folder also makes this setter
 				// write to disk.
-				m_imgLectureImage.Save(strNewLectureImagePath, ImageFormat.Png);
+				m_imgLectureImage.Save(strNewLectureImagePath.Replace('\\', System.IO.Path.DirectorySeparatorChar), ImageFormat.Png);
 			}
 		}
 
@@ -372,7 +372,7 @@ namespace ixtalio
 			
 				// The file is loaded and disposed right away so it is not held locked. Otherwise
 				// the LectureImage setter could not delete or overwrite it.
-				Image imgLectureImage = Image.FromFile(strLectureImagePath);
+				Image imgLectureImage = Image.FromFile(strLectureImagePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
 				gImage.DrawImage(imgLectureImage, 0,0,imgLectureImage.Width,imgLectureImage.Height);
 				
 				gImage.Dispose();
