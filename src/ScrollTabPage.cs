@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+
+namespace ixtalio
+{
+    /// <summary>
+    /// A lecture page's tab: it holds the FramePanel, which holds the page's InkPanel, and scrolls
+    /// them (AutoScroll, Scroll, HorizontalScroll, VerticalScroll come from TabPage).
+    /// </summary>
+    public class ScrollTabPage : TabPage
+    {
+        private InkPanel m_ipInkPanel;
+        private FramePanel m_fpFramePanel;
+        private PageItem m_piPageItem;
+
+        /// <summary>The page's drawing surface.</summary>
+        public InkPanel InkPanel
+        {
+            get { return m_ipInkPanel; }
+            set { m_ipInkPanel = value; }
+        }
+
+        /// <summary>The frame around the InkPanel.</summary>
+        public FramePanel FramePanel
+        {
+            get { return m_fpFramePanel; }
+            set { m_fpFramePanel = value; }
+        }
+
+        /// <summary>The lecture page shown on this tab.</summary>
+        public PageItem PageItem
+        {
+            get { return m_piPageItem; }
+            set { m_piPageItem = value; }
+        }
+    }
+}
