@@ -1,0 +1,61 @@
+using System;
+using System.Reflection;
+
+namespace ixtalio.Tests
+{
+    /// <summary>
+    /// Builds MainForm in the state MainForm_Load leaves it in once the launcher's access check
+    /// has passed (the test host cannot hand the form the launcher's arguments), without showing
+    /// it, and drives its private handlers as the menus and buttons do.
+    /// </summary>
+    static class MainFormDriver
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static MainForm Open()
+        {
+            MainForm f = new MainForm();
+            f.CreateControl();
+            FileUtil.CheckAndCreateDirectoryMulti(FileUtil.GetSolutionDir(SolutionDirType.IxtalioDataWorkMasterDir));
+            FileUtil.CheckAndCreateDirectoryMulti(FileUtil.GetSolutionDir(SolutionDirType.IxtalioDataWorkTempDir));
+            Call(f, "SetScreenDpi");
+            Call(f, "SetDefaultPageSize", Setting("LastPageSizeType"));
+            Call(f, "NewLecture");
+            Call(f, "SetUIByCurrentWorkMode");
+            return f;
+        }
+
+        /// <summary>A value of the program's (internal) Properties.Settings.Default.</summary>
+        public static object Setting(string name)
+        {
+            PropertyInfo pDefault = typeof(MainForm).Assembly.GetType("ixtalio.Properties.Settings").GetProperty("Default");
+            object oSettings = pDefault.GetValue(null);
+            return oSettings.GetType().GetProperty(name).GetValue(oSettings);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            foreach (MethodInfo m in o.GetType().GetMethods(Members))
+            {
+                ParameterInfo[] ps = m.GetParameters();
+                if (m.Name == name && ps.Length == args.Length
+                    && Array.TrueForAll(ps, p => args[p.Position] == null || p.ParameterType.IsInstanceOfType(args[p.Position])))
+                {
+                    return m.Invoke(o, args);
+                }
+            }
+            throw new MissingMethodException(o.GetType().Name, name);
+        }
+
+        /// <summary>A menu item's or button's Click handler, as the control raises it.</summary>
+        public static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Members).GetValue(o);
+        }
+    }
+}
