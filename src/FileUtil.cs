@@ -841,12 +841,12 @@ namespace ixtalio
 		private static bool IsPathInsideDir(string p_strDir, string p_strFullPath)
 		{
 			// An empty or null base resolves to the root of the current drive.
-			string strDir = Path.GetFullPath((p_strDir != null && p_strDir.Length > 0) ? p_strDir : "\\");
+			string strDir = Path.GetFullPath((p_strDir != null && p_strDir.Length > 0) ? p_strDir : "\\").Replace(Path.DirectorySeparatorChar, '\\');
 			if(strDir.EndsWith("\\") == false)
 			{
 				strDir += "\\";
 			}
-			string strFull = Path.GetFullPath(p_strFullPath);
+			string strFull = Path.GetFullPath(p_strFullPath).Replace(Path.DirectorySeparatorChar, '\\');
 			// The trailing separator added above makes a sibling such as "C:\work2" fail to match
 			// a base of "C:\work". The comparison ignores case because Windows paths do.
 			return strFull.StartsWith(strDir, StringComparison.OrdinalIgnoreCase);
