@@ -1616,6 +1616,9 @@ namespace ixtalio
             if (result == DialogResult.OK)
             {
                 this.Cursor = Cursors.WaitCursor;
+                // An unmodified lecture was not cleared above; its page folders would stay in the
+                // work folder and be packed into the next save of the opened lecture.
+                NewLecture();
                 m_strLectureFilePath = theDialog.FileName;
                 FileUtil.ExtractLectureFile(m_strLectureFilePath);
 
@@ -1749,7 +1752,11 @@ namespace ixtalio
             // SelectedIndexChanged is detached while tabs are removed so ActivePage and
             // StopPlaying cannot run against pages being torn down.
             tcLecturePages.SelectedIndexChanged -= tcLecturePages_SelectedIndexChanged;
+            // Removed tabs are disposed, as miDeleteCurrentPage_Click does: under Mono a removed
+            // panel is still painted, and its page picture is disposed below.
+            System.Collections.ArrayList removedTabPages = new System.Collections.ArrayList(tcLecturePages.TabPages);
             tcLecturePages.TabPages.Clear();
+            foreach (TabPage removedTabPage in removedTabPages) removedTabPage.Dispose();
             tcLecturePages.SelectedIndexChanged += tcLecturePages_SelectedIndexChanged;
             
             dgvActionList.Rows.Clear();
