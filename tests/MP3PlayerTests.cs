@@ -8,14 +8,14 @@ namespace ixtalio.Tests
 {
     public class MP3PlayerTests
     {
-        // A 3 s 440 Hz tone encoded by Debian's lame in the page format (32 kHz mono 32 kbit/s):
-        // 85 frames of 36 ms, 3.06 s.
-        static string MakeToneMp3()
+        // 1 s of silence then 2 s of a 440 Hz tone, encoded by Debian's lame in the page format
+        // (32 kHz mono 32 kbit/s): 85 frames of 36 ms, 3.06 s.
+        internal static string MakeToneMp3()
         {
             string raw = Path.GetTempFileName();
             string mp3 = raw + ".mp3";
             byte[] pcm = new byte[44100 * 3 * 4];
-            for (int i = 0; i < 44100 * 3; i++)
+            for (int i = 44100; i < 44100 * 3; i++)
             {
                 short s = (short)(12000 * Math.Sin(2 * Math.PI * 440 * i / 44100));
                 pcm[i * 4] = pcm[i * 4 + 2] = (byte)s;
