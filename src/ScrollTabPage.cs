@@ -32,5 +32,18 @@ namespace ixtalio
             get { return m_piPageItem; }
             set { m_piPageItem = value; }
         }
+
+        /// <summary>
+        /// Repaints the page with its drawings: under Mono a control's Refresh reaches its children
+        /// but not the InkPanel inside the FramePanel.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            if (m_ipInkPanel != null)
+            {
+                m_ipInkPanel.Refresh();
+            }
+        }
     }
 }
