@@ -90,9 +90,10 @@ namespace ixtalio
             // 
             // lbPages
             // 
-            this.lbPages.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lbPages.IntegralHeight = false;
+            this.lbPages.Location = new System.Drawing.Point(3, 0);
             this.lbPages.Name = "lbPages";
+            this.lbPages.Size = new System.Drawing.Size(238, 132);
             this.lbPages.TabIndex = 0;
             this.lbPages.SelectedIndexChanged += new System.EventHandler(this.lbPages_SelectedIndexChanged);
             // 
@@ -118,13 +119,14 @@ namespace ixtalio
             this.gvcResourceType,
             this.gvcOrderNo,
             this.gvcResourceName});
-            this.dgvResourcePool.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvResourcePool.Location = new System.Drawing.Point(3, 0);
             this.dgvResourcePool.MultiSelect = false;
             this.dgvResourcePool.Name = "dgvResourcePool";
             this.dgvResourcePool.ReadOnly = true;
             this.dgvResourcePool.RowHeadersVisible = false;
             this.dgvResourcePool.RowTemplate.Height = 23;
             this.dgvResourcePool.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvResourcePool.Size = new System.Drawing.Size(238, 272);
             this.dgvResourcePool.TabIndex = 0;
             this.dgvResourcePool.SelectionChanged += new System.EventHandler(this.dgvResourcePool_SelectionChanged);
             // 
@@ -151,7 +153,7 @@ namespace ixtalio
             this.gvcResourceName.Name = "gvcResourceName";
             this.gvcResourceName.ReadOnly = true;
             this.gvcResourceName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.gvcResourceName.Width = 166;
+            this.gvcResourceName.Width = 160;
             // 
             // btnAddFile
             // 
@@ -231,7 +233,6 @@ namespace ixtalio
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelPreview.AutoScroll = true;
-            this.panelPreview.BackColor = System.Drawing.Color.DimGray;
             this.panelPreview.Location = new System.Drawing.Point(274, 12);
             this.panelPreview.Name = "panelPreview";
             this.panelPreview.Size = new System.Drawing.Size(834, 640);
@@ -433,7 +434,8 @@ namespace ixtalio
                 int rowNo = dgvResourcePool.Rows.Add();
                 DataGridViewRow rowItem = dgvResourcePool.Rows[rowNo];
                 rowItem.Tag = resourceItem;
-                rowItem.Cells[0].Value = ViewUtil.GetResouceTypeIcon(resourceItem.ResourceType);
+                // The icon goes in as a bitmap, which the image column draws under Mono too.
+                rowItem.Cells[0].Value = ViewUtil.GetResouceTypeIcon(resourceItem.ResourceType).ToBitmap();
                 rowItem.Cells[1].Value = resourceItem.OrderNo;
                 rowItem.Cells[2].Value = resourceItem.ResourceName;
             }
