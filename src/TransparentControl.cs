@@ -10,6 +10,13 @@ namespace ixtalio
             // visible.
             SetStyle(ControlStyles.Opaque, true);
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            // X11 under Mono has no transparent child windows: there the control paints its
+            // transparent background from the parent instead.
+            if (System.Type.GetType("Mono.Runtime") != null)
+            {
+                SetStyle(ControlStyles.Opaque, false);
+                BackColor = System.Drawing.Color.Transparent;
+            }
         }
 
         protected override CreateParams CreateParams
