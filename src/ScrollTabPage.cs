@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace ixtalio
@@ -31,6 +32,20 @@ namespace ixtalio
         {
             get { return m_piPageItem; }
             set { m_piPageItem = value; }
+        }
+
+        /// <summary>
+        /// A tab taken off the page tabs is never put back, and its PageItem disposes the page
+        /// image its InkPanel shows; Mono still paints controls taken out of a form, so the tab is
+        /// disposed with its panels.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent == null)
+            {
+                Dispose();
+            }
         }
     }
 }
