@@ -1,5 +1,10 @@
 using System;
 using System.Reflection;
+using Xunit;
+
+// Mono's Windows Forms drives one X connection: the test classes, which build forms, run one
+// after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ixtalio.Tests
 {
