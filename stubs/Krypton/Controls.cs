@@ -22,6 +22,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; private set; }
         public PaletteStateValues StateCommon { get; private set; }
 
+        // Mono drops the caption from the size when the designer sets ControlBox = false and keeps that size when
+        // Text brings the caption back, so the client area came out a caption short: keep the designer's client size
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (!IsHandleCreated) ClientSize = ClientSize;
+            base.OnTextChanged(e);
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             if (m_strip == null && ButtonSpecs.Count > 0)
