@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace ixtalio
@@ -43,6 +44,20 @@ namespace ixtalio
             if (m_ipInkPanel != null)
             {
                 m_ipInkPanel.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// A tab taken off the page tabs is never put back, and its PageItem disposes the page
+        /// image its InkPanel shows; Mono still paints controls taken out of a form, so the tab is
+        /// disposed with its panels.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent == null)
+            {
+                Dispose();
             }
         }
     }
