@@ -96,7 +96,7 @@ namespace ixtalio
 				ArrayList arrayTempActionList = new ArrayList();
 				ActionItem item  = null;
 				ActionItem itemtemp = null;
-				int index = 0;
+				int index = -1;
 				if(m_arrayActionList.Count > 0)
 				{
 					// Actions past the selection end move back by the end frame number. With end
@@ -223,8 +223,7 @@ namespace ixtalio
 						else
 						{
 							// indexStart marks the first removed position and indexEnd the last
-							// one. If no action lies in the span, both stay 0, so the action at
-							// position 0 is still checked as if removed.
+							// one.
 							if(boolSetIndex == false)
 							{
 								indexStart = i;
@@ -234,7 +233,7 @@ namespace ixtalio
 						}
 					}
 
-					for(int i = indexStart; i<= indexEnd; i++)
+					for(int i = indexStart; boolSetIndex && i<= indexEnd; i++)
 					{
 						itemModify = (ActionItem)m_arrayActionList[i];
 						if( itemModify.ActionType == 38 ||
@@ -322,7 +321,7 @@ namespace ixtalio
 
 				// The same DrawNo cascade as in DeleteSelectionPart applies here. Follow-up
 				// actions of a removed drawing start are dropped even if they lie after the span.
-				for(int i = indexStart; i<= indexEnd; i++)
+				for(int i = indexStart; boolSetIndex && i<= indexEnd; i++)
 				{
 					itemModify = (ActionItem)m_arrayActionList[i];
 					if( itemModify.ActionType == 38 ||

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -55,6 +58,128 @@ namespace ixtalio.Tests
         private static StopModeProcessor Stop(MainForm f)
         {
             return MainFormDriver.Field<StopModeProcessor>(f, "m_smpStopModeProcessor");
+        }
+
+        private static PlayModeProcessor Play(MainForm f)
+        {
+            return MainFormDriver.Field<PlayModeProcessor>(f, "m_pmpPlayModeProcessor");
+        }
+
+        // The range as waveform Shift+clicks leave it.
+        private static void Select(MainForm f, uint start, uint end)
+        {
+            typeof(StopModeProcessor).GetField("m_u32SelectionStartMP3FrameNo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Stop(f), start);
+            typeof(StopModeProcessor).GetField("m_u32SelectionEndMP3FrameNo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Stop(f), end);
+        }
+
+        // The page's actions as "type@frame".
+        private static string Actions(PageItem page)
+        {
+            List<string> list = new List<string>();
+            for (int i = 0; i < page.GetActionCount(); i++)
+            {
+                list.Add((ActionType)page.GetAction(i).ActionType + "@" + page.GetAction(i).FrameNo);
+            }
+            return string.Join(" ", list);
+        }
+
+        // Draw 1 is also moved at frame 80, after the stroke.
+        private static MainForm RecordedFormWithMove()
+        {
+            MainForm f = RecordedForm();
+            f.CurrentPageItem.CreateAction((byte)ActionType.StrokesMove, 80, 1);
+            f.CurrentPageItem.CreatePacket((byte)PacketType.StrokesMove, 80, 1);
+            f.CurrentPageItem.InsertPlayedModifyPart();
+            return f;
+        }
+
+        [Fact]
+        public void PlayReplaysTheStrokeWithTheAudioClockAndStopLeavesTheCursorThere()
+        {
+            using (MainForm f = RecordedForm())
+            {
+                MainFormDriver.Click(f, "btnPlay_Click");
+                Assert.Equal(WorkMode.Play, MainFormDriver.Field<WorkMode>(f, "m_enumWorkMode"));
+                Assert.Equal(0, f.DrawManager.GetCount());
+                Thread.Sleep(720);
+                MainFormDriver.Call(f, "timerUpdatePlayDisplayTimer_Tick", null, EventArgs.Empty);
+                uint frame = MainFormDriver.Field<uint>(Play(f), "m_u32CurrentPlayMP3FrameNo");
+                Assert.InRange(frame, 18u, 30u);
+                Assert.Equal(1, f.DrawManager.GetCount());
+
+                MainFormDriver.Click(f, "btnStop_Click");
+                Assert.Equal(WorkMode.Stop, MainFormDriver.Field<WorkMode>(f, "m_enumWorkMode"));
+                Assert.Equal(frame, Stop(f).SelectionPointMP3FrameNo);
+            }
+        }
+
+        [Fact]
+        public void NumpadPlusSpeedsPlaybackUp()
+        {
+            using (MainForm f = RecordedForm())
+            {
+                MainFormDriver.Click(f, "btnPlay_Click");
+                Message m = new Message();
+                for (int i = 0; i < 10; i++)
+                {
+                    Play(f).ProcessKey(ref m, Keys.Add);
+                }
+                Thread.Sleep(720);
+                Assert.InRange(Play(f).GetCurrentPlayMP3FrameNo(), 36u, 50u);
+                MainFormDriver.Click(f, "btnStop_Click");
+            }
+        }
+
+        [Fact]
+        public void PlayVolumeIsSavedOnMouseUp()
+        {
+            using (MainForm f = RecordedForm())
+            {
+                MainFormDriver.Field<EConTech.Windows.MACUI.MACTrackBar>(f, "tbPlayVolume").Value = 37;
+                MainFormDriver.Call(f, "tbPlayVolume_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(37, MainFormDriver.Setting("PlayingVolume"));
+            }
+        }
+
+        [Fact]
+        public void DeletingAnEmptyRegionCutsTheAudioAndKeepsTheEarlierDrawingsLaterActions()
+        {
+            using (MainForm f = RecordedFormWithMove())
+            {
+                Select(f, 40, 50);
+                MainFormDriver.Call(f, "DeleteSelectionPart");
+                Assert.Equal(90u, f.CurrentPageItem.TotalFrames);
+                Assert.Equal("StrokesGroupCreate@10 StrokesMove@70", Actions(f.CurrentPageItem));
+                Assert.Equal(40u, Stop(f).SelectionPointMP3FrameNo);
+            }
+        }
+
+        [Fact]
+        public void DeletingActionsOnlyKeepsTheAudioAndWhatLiesOutsideTheRange()
+        {
+            using (MainForm f = RecordedFormWithMove())
+            {
+                Select(f, 40, 50);
+                MainFormDriver.Call(f, "DeleteSelectionActionOnly");
+                Assert.Equal("StrokesGroupCreate@10 StrokesMove@80", Actions(f.CurrentPageItem));
+                Select(f, 5, 20);
+                MainFormDriver.Call(f, "DeleteSelectionActionOnly");
+                Assert.Equal(100u, f.CurrentPageItem.TotalFrames);
+                Assert.Equal("", Actions(f.CurrentPageItem));
+            }
+        }
+
+        [Fact]
+        public void ShiftingSelectedActionsMovesThemAndTheRangeByOneFrame()
+        {
+            using (MainForm f = RecordedFormWithMove())
+            {
+                Select(f, 70, 90);
+                MainFormDriver.Click(f, "cmsSyncPlusSelectedAction_Click");
+                Assert.Equal("StrokesGroupCreate@10 StrokesMove@81", Actions(f.CurrentPageItem));
+                Assert.Equal(71u, Stop(f).SelectionStartMP3FrameNo);
+                Assert.Equal(71u, Stop(f).SelectionPointMP3FrameNo);
+            }
         }
 
         [Fact]
