@@ -1752,11 +1752,7 @@ namespace ixtalio
             // SelectedIndexChanged is detached while tabs are removed so ActivePage and
             // StopPlaying cannot run against pages being torn down.
             tcLecturePages.SelectedIndexChanged -= tcLecturePages_SelectedIndexChanged;
-            // Removed tabs are disposed, as miDeleteCurrentPage_Click does: under Mono a removed
-            // panel is still painted, and its page picture is disposed below.
-            System.Collections.ArrayList removedTabPages = new System.Collections.ArrayList(tcLecturePages.TabPages);
             tcLecturePages.TabPages.Clear();
-            foreach (TabPage removedTabPage in removedTabPages) removedTabPage.Dispose();
             tcLecturePages.SelectedIndexChanged += tcLecturePages_SelectedIndexChanged;
             
             dgvActionList.Rows.Clear();
