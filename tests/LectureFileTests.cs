@@ -10,7 +10,6 @@ namespace ixtalio.Tests
 {
     // The lecture file and page jobs (J02-J04, J07-J10, J12) as MainForm runs them, past the
     // dialogs that ask a person (LectureInfo, OpenFileDialog, the delete question).
-    [Collection("MainForm")]
     public class LectureFileTests
     {
         static string Native(string path)

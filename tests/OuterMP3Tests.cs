@@ -7,7 +7,6 @@ using Xunit;
 namespace ixtalio.Tests
 {
     // Tests that open MainForm share its work folders, so they run one at a time.
-    [Collection("MainForm")]
     public class OuterMP3Tests
     {
         // miLoadOuterMP3_Click after its file dialog: the outside MP3 is converted into the page's

@@ -7,7 +7,6 @@ using Xunit;
 namespace ixtalio.Tests
 {
     // Tests that open MainForm share its work folders, so they run one at a time.
-    [Collection("MainForm")]
     public class RecordTests
     {
         // StartRecording after its countdown dialog, a second of (silent) microphone, then
