@@ -203,6 +203,17 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonDataGridView : DataGridView
     {
+        /// <summary>Icons in image columns are shown as bitmaps (Mono's image cell paints only Image values).</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            Icon icon = e.Value as Icon;
+            if (icon != null)
+            {
+                e.Value = icon.ToBitmap();
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
+        }
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
