@@ -867,7 +867,7 @@ namespace ixtalio
                 case Keys.Subtract:
                 // Plain Control and Alt+Menu are listed so that pressing the modifier alone
                 // reaches the processor.
-                case Keys.Control:
+                case Keys.Control | Keys.ControlKey:
                 case Keys.Alt | Keys.Menu:
                     {
                         if (CheckupCurrentPageActivated())
@@ -1012,7 +1012,7 @@ namespace ixtalio
                 case Keys.Multiply:
                 case Keys.Add:
                 case Keys.Subtract:
-                case Keys.Control:
+                case Keys.Control | Keys.ControlKey:
                 case Keys.Alt | Keys.Menu:
                     {
                         if (CheckupCurrentPageActivated())

@@ -2648,7 +2648,7 @@ namespace ixtalio
                     wmcjRet = WorkModeCrossJob.LecturePlayStop;
                     break;
 
-                case Keys.Control:// pointer tool
+                case Keys.Control | Keys.ControlKey:// pointer tool
                     if (RecordingPlay)
                     {
                         DrawManager.UnselectAllDraw();

@@ -706,7 +706,7 @@ namespace ixtalio
                     DrawManager.UnselectAllDraw();  //  일단 모든 개체 선택 해제
                     _workJob    = WorkModeCrossJob.LectureRecordStop;
                     break;
-                case Keys.Control:
+                case Keys.Control | Keys.ControlKey:
                     DrawManager.UnselectAllDraw();  //  일단 모든 개체 선택 해제
                     // Control toggles between the selector and the default pen. Leaving the
                     // pointer stick records its end first.

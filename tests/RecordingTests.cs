@@ -1,0 +1,160 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ixtalio.Tests
+{
+    // Recording as MainForm joins it, past the question and CountDownForm StartRecording shows:
+    // the record processor starts, MainForm's handlers route the strokes and keys, StopRecording ends it.
+    [Collection("MainForm")]
+    public class RecordingTests
+    {
+        private static MainForm StartRecordingOnNewPage()
+        {
+            MainForm f = MainFormDriver.Open();
+            MainFormDriver.Click(f, "miAddWhiteNotePage_Click");
+            MainFormDriver.Field<RecordModeProcessor>(f, "m_rmpRecordModeProcessor").StartRecording();
+            typeof(MainForm).GetField("m_enumWorkMode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, WorkMode.Record);
+            MainFormDriver.Call(f, "SetUIByCurrentWorkMode");
+            return f;
+        }
+
+        private static void Key(MainForm f, Keys keys)
+        {
+            typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(f, new object[] { new Message(), keys });
+        }
+
+        private static DataGridViewRowCollection Rows(MainForm f)
+        {
+            return MainFormDriver.Field<DataGridView>(f, "dgvActionList").Rows;
+        }
+
+        [Fact]
+        public void RecordedPenStrokeIsSavedAsWholeFramesAndReplaysInStopMode()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                Thread.Sleep(200);
+                MainFormDriver.Call(f, "onInkPanelStylusPenDown", 1, new PointF(100, 100));
+                MainFormDriver.Call(f, "onInkPanelStylusPenMove", 1, new PointF(140, 120));
+                MainFormDriver.Call(f, "onInkPanelStylusPenUp", 1, new PointF(180, 130));
+                Thread.Sleep(300);
+                Key(f, Keys.Enter);
+
+                PageItem page = f.CurrentPageItem;
+                Assert.True(page.TotalFrames > 5);
+                Assert.Equal(page.TotalFrames * 144, new FileInfo(page.GetMP3FilePath()).Length);
+                Assert.Equal("펜그리기", Rows(f)[0].Cells[1].Value);
+
+                MainFormDriver.Field<StopModeProcessor>(f, "m_smpStopModeProcessor").GotoByMP3FrameNo(page.TotalFrames);
+                Assert.Equal(new RectangleF(100, 100, 80, 30), f.DrawManager.FindDrawByDrawNo(1).Bounds);
+            }
+        }
+
+        [Fact]
+        public void BareCtrlTogglesSelectorAndPenWhileRecording()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                Key(f, Keys.ControlKey | Keys.Control);
+                Assert.Equal(ToolType.SelectorTool, f.ToolBox.ToolType);
+                Key(f, Keys.ControlKey | Keys.Control);
+                Assert.Equal(ToolType.PenTool, f.ToolBox.ToolType);
+                MainFormDriver.Call(f, "StopRecording");
+            }
+        }
+
+        [Fact]
+        public void SpaceStartsAndEndsThePointerStick()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                Key(f, Keys.Space);
+                Assert.Equal(ToolType.PointerStickTool, f.ToolBox.ToolType);
+                Key(f, Keys.Space);
+                Assert.Equal(2, Rows(f).Count);
+                MainFormDriver.Call(f, "StopRecording");
+                Assert.Equal((byte)ActionType.PointerStickStart, f.CurrentPageItem.GetAction(0).ActionType);
+                Assert.Equal((byte)ActionType.PointerStickEnd, f.CurrentPageItem.GetAction(1).ActionType);
+            }
+        }
+
+        [Fact]
+        public void InsertPlacesTheNextPoolImageAndMarksItUsed()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                ResourceItem resource = f.CurrentPageItem.CreateResource();
+                resource.ResourceType = ResourceType.PngImage;
+                resource.Bounds = new RectangleF(10, 20, 30, 40);
+                Directory.CreateDirectory(Path.GetDirectoryName(resource.GetResourceFilePath().Replace('\\', '/')));
+                using (Bitmap b = new Bitmap(30, 40)) b.Save(resource.GetResourceFilePath().Replace('\\', '/'), ImageFormat.Png);
+
+                Key(f, Keys.Insert);
+                Assert.True(resource.Used);
+                Assert.IsType<DrawImage>(f.DrawManager.FindDrawByResourceNo(resource.ResourceNo));
+                Assert.Equal(1, Rows(f).Count);
+                MainFormDriver.Call(f, "StopRecording");
+                Assert.Equal((byte)ActionType.ImageUse, f.CurrentPageItem.GetAction(0).ActionType);
+            }
+        }
+
+        [Fact]
+        public void ArrowWithNothingSelectedScrollsAndRecordsTheViewport()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                Key(f, Keys.Down);
+                MainFormDriver.Call(f, "StopRecording");
+                Assert.Equal((byte)ActionType.PageViewPortChange, f.CurrentPageItem.GetAction(0).ActionType);
+            }
+        }
+
+        [Fact]
+        public void PopBlinkerClickShowsItAndGoesBackToThePen()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                f.ToolBox.SetPopBlinker1Tool();
+                MainFormDriver.Call(f, "onInkPanelMouseDown", f.CurrentInkPanel, new MouseEventArgs(MouseButtons.Left, 1, 50, 60, 0));
+                Assert.IsType<DrawPopBlinker>(f.DrawManager.FindDrawByDrawNo(1));
+                Assert.Equal(ToolType.PenTool, f.ToolBox.ToolType);
+                MainFormDriver.Call(f, "StopRecording");
+                Assert.Equal((byte)ActionType.PopBlinkerShow, f.CurrentPageItem.GetAction(0).ActionType);
+            }
+        }
+
+        [Fact]
+        public void OuterMP3IsReencodedIntoThePage()
+        {
+            string wav = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".wav");
+            using (BinaryWriter w = new BinaryWriter(File.Create(wav)))
+            {
+                int samples = 44100;
+                w.Write(0x46464952); w.Write(36 + samples * 2); w.Write(0x45564157); w.Write(0x20746d66);
+                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(44100); w.Write(88200); w.Write((short)2); w.Write((short)16);
+                w.Write(0x61746164); w.Write(samples * 2);
+                for (int i = 0; i < samples; i++) w.Write((short)(8000 * Math.Sin(i * 0.06)));
+            }
+            string mp3 = Path.ChangeExtension(wav, ".mp3");
+            Process.Start(new ProcessStartInfo("lame", "--quiet \"" + wav + "\" \"" + mp3 + "\"") { UseShellExecute = false }).WaitForExit();
+
+            using (MainForm f = MainFormDriver.Open())
+            {
+                MainFormDriver.Click(f, "miAddWhiteNotePage_Click");
+                MainFormDriver.Field<RecordModeProcessor>(f, "m_rmpRecordModeProcessor").LoadOuterMP3(mp3);
+                PageItem page = f.CurrentPageItem;
+                // one second is 27.8 frames of 36 ms
+                Assert.InRange(page.TotalFrames, 27u, 30u);
+                Assert.Equal(page.TotalFrames * 144, new FileInfo(page.GetMP3FilePath()).Length);
+            }
+        }
+    }
+}
