@@ -3,6 +3,8 @@ using Xunit;
 
 namespace ixtalio.Tests
 {
+    // Tests that open MainForm share its work folders, so they run one at a time.
+    [Collection("MainForm")]
     public class MainFormTests
     {
         [Fact]

@@ -132,6 +132,24 @@ namespace ixtalio.Tests
         }
 
         [Fact]
+        public void ShapeDragDrawsItWithARow()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                typeof(ToolBox).GetField("m_enumToolType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f.ToolBox, ToolType.ShapeTool);
+                MainFormDriver.Call(f, "onInkPanelMouseDown", f.CurrentInkPanel, new MouseEventArgs(MouseButtons.Left, 1, 50, 60, 0));
+                DrawParent shape = f.DrawManager.FindDrawByDrawNo(1);
+                BandBox band = MainFormDriver.Field<BandBox>(shape, "m_bbBandBox");
+                Point start = MainFormDriver.Field<Point>(band, "m_ptMouseActionStartPosition");
+                MainFormDriver.Call(band, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, start.X + 100, start.Y + 50, 0));
+
+                Assert.Equal(new RectangleF(50, 60, 120, 70), shape.Bounds);
+                Assert.Equal("도형 그리기", Rows(f)[0].Cells[1].Value);
+                MainFormDriver.Call(f, "StopRecording");
+            }
+        }
+
+        [Fact]
         public void OuterMP3IsReencodedIntoThePage()
         {
             string wav = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".wav");
