@@ -150,6 +150,18 @@ namespace ixtalio.Tests
         }
 
         [Fact]
+        public void RecordVolumeTrackBarSetsTheGainInTenthsOfADecibel()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                f.RecordVolumeTrackBar.Value = 60;
+                RecordModeProcessor record = MainFormDriver.Field<RecordModeProcessor>(f, "m_rmpRecordModeProcessor");
+                Assert.Equal(6.0, MainFormDriver.Field<Un4seen.Bass.Misc.DSP_Gain>(record, "m_dspgainRecordGain").Gain_dBV, 3);
+                MainFormDriver.Call(f, "StopRecording");
+            }
+        }
+
+        [Fact]
         public void OuterMP3IsReencodedIntoThePage()
         {
             string wav = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".wav");
