@@ -150,6 +150,23 @@ namespace ixtalio.Tests
         }
 
         [Fact]
+        public void LineDragDrawsItWithARow()
+        {
+            using (MainForm f = StartRecordingOnNewPage())
+            {
+                typeof(ToolBox).GetField("m_enumToolType", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f.ToolBox, ToolType.LineTool);
+                MainFormDriver.Call(f, "onInkPanelMouseDown", f.CurrentInkPanel, new MouseEventArgs(MouseButtons.Left, 1, 50, 60, 0));
+                BandPoint end = MainFormDriver.Field<BandPoint>(f.DrawManager.FindDrawByDrawNo(1), "m_bpBandPointLineEnd");
+                Point start = MainFormDriver.Field<Point>(end, "m_ptMouseActionStartPosition");
+                MainFormDriver.Call(end, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, start.X + 100, start.Y + 50, 0));
+
+                Assert.Equal("직선 그리기", Rows(f)[0].Cells[1].Value);
+                MainFormDriver.Call(f, "StopRecording");
+                Assert.Equal((byte)ActionType.LineDraw, f.CurrentPageItem.GetAction(0).ActionType);
+            }
+        }
+
+        [Fact]
         public void RecordVolumeTrackBarSetsTheGainInTenthsOfADecibel()
         {
             using (MainForm f = StartRecordingOnNewPage())
