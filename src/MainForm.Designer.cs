@@ -706,7 +706,6 @@ namespace ixtalio
             this.dgvResourcePool.Location = new System.Drawing.Point(0, 225);
             this.dgvResourcePool.MultiSelect = false;
             this.dgvResourcePool.Name = "dgvResourcePool";
-            this.dgvResourcePool.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvIconCell_CellFormatting);
             this.dgvResourcePool.ReadOnly = true;
             this.dgvResourcePool.RowHeadersVisible = false;
             this.dgvResourcePool.RowTemplate.Height = 23;
@@ -773,7 +772,6 @@ namespace ixtalio
             this.dgvActionList.TabIndex = 0;
             this.dgvActionList.TabStop = false;
             this.dgvActionList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dgvActionList_MouseClick);
-            this.dgvActionList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvIconCell_CellFormatting);
             // 
             // IconColumn
             // 

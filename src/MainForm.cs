@@ -2364,18 +2364,6 @@ namespace ixtalio
             this.Text = updated + fileName;
         }
 
-        /// <summary>
-        /// The type and O/X columns hold Icons; Mono's image cells draw only Images, so an Icon is
-        /// shown through its bitmap.
-        /// </summary>
-        private void dgvIconCell_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            if (e.Value is Icon)
-            {
-                e.Value = ((Icon)e.Value).ToBitmap();
-            }
-        }
-
         private void dgvActionList_MouseClick(object sender, MouseEventArgs e)
         {
             if (m_enumWorkMode == WorkMode.Stop)
