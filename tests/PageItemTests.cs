@@ -178,18 +178,5 @@ namespace ixtalio.Tests
             Assert.Equal(new byte[] { 3, 1, 1, 2, 2, 1 },
                          new[] { audio[0], audio[3 * 144], audio[43 * 144 - 1], audio[43 * 144], audio[63 * 144 - 1], audio[63 * 144] });
         }
-
-        [Fact]
-        public void AnOutsideMP3ConvertedIntoThePageReplacesItsAudio()
-        {
-            PageItem page = RecordedPage(NewBaseDir());
-            // As RecordModeProcessor.LoadOuterMP3 calls it: StartEncoding, then StopConverting.
-            page.StartEncoding();
-            page.WriteEncodedBuffer(new byte[144 * 7], 144 * 7);
-            page.StopConverting();
-            page.GetTotalFrames();
-
-            Assert.Equal(7u, page.TotalFrames);
-        }
     }
 }

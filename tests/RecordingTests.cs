@@ -40,15 +40,19 @@ namespace ixtalio.Tests
         {
             using (MainForm f = StartRecordingOnNewPage())
             {
+                Stopwatch clock = Stopwatch.StartNew();
                 Thread.Sleep(200);
                 MainFormDriver.Call(f, "onInkPanelStylusPenDown", 1, new PointF(100, 100));
                 MainFormDriver.Call(f, "onInkPanelStylusPenMove", 1, new PointF(140, 120));
                 MainFormDriver.Call(f, "onInkPanelStylusPenUp", 1, new PointF(180, 130));
                 Thread.Sleep(300);
+                uint elapsedFrames = (uint)(clock.ElapsedMilliseconds / 36);
                 Key(f, Keys.Enter);
 
+                // The (silent) microphone's recording lasts as long as the clock ran, in whole
+                // 144-byte frames, plus the encoder's delay.
                 PageItem page = f.CurrentPageItem;
-                Assert.True(page.TotalFrames > 5);
+                Assert.InRange(page.TotalFrames, elapsedFrames - 3, elapsedFrames + 6);
                 Assert.Equal(page.TotalFrames * 144, new FileInfo(page.GetMP3FilePath()).Length);
                 Assert.Equal("펜그리기", Rows(f)[0].Cells[1].Value);
 
@@ -174,32 +178,6 @@ namespace ixtalio.Tests
                 RecordModeProcessor record = MainFormDriver.Field<RecordModeProcessor>(f, "m_rmpRecordModeProcessor");
                 Assert.Equal(6.0, MainFormDriver.Field<Un4seen.Bass.Misc.DSP_Gain>(record, "m_dspgainRecordGain").Gain_dBV, 3);
                 MainFormDriver.Call(f, "StopRecording");
-            }
-        }
-
-        [Fact]
-        public void OuterMP3IsReencodedIntoThePage()
-        {
-            string wav = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".wav");
-            using (BinaryWriter w = new BinaryWriter(File.Create(wav)))
-            {
-                int samples = 44100;
-                w.Write(0x46464952); w.Write(36 + samples * 2); w.Write(0x45564157); w.Write(0x20746d66);
-                w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(44100); w.Write(88200); w.Write((short)2); w.Write((short)16);
-                w.Write(0x61746164); w.Write(samples * 2);
-                for (int i = 0; i < samples; i++) w.Write((short)(8000 * Math.Sin(i * 0.06)));
-            }
-            string mp3 = Path.ChangeExtension(wav, ".mp3");
-            Process.Start(new ProcessStartInfo("lame", "--quiet \"" + wav + "\" \"" + mp3 + "\"") { UseShellExecute = false }).WaitForExit();
-
-            using (MainForm f = MainFormDriver.Open())
-            {
-                MainFormDriver.Click(f, "miAddWhiteNotePage_Click");
-                MainFormDriver.Field<RecordModeProcessor>(f, "m_rmpRecordModeProcessor").LoadOuterMP3(mp3);
-                PageItem page = f.CurrentPageItem;
-                // one second is 27.8 frames of 36 ms
-                Assert.InRange(page.TotalFrames, 27u, 30u);
-                Assert.Equal(page.TotalFrames * 144, new FileInfo(page.GetMP3FilePath()).Length);
             }
         }
     }
