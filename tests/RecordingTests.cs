@@ -106,6 +106,12 @@ namespace ixtalio.Tests
                 Assert.Equal(1, Rows(f).Count);
                 MainFormDriver.Call(f, "StopRecording");
                 Assert.Equal((byte)ActionType.ImageUse, f.CurrentPageItem.GetAction(0).ActionType);
+
+                // The Stop mode replay places it again from its packet, at the resource's bounds.
+                MainFormDriver.Field<StopModeProcessor>(f, "m_smpStopModeProcessor").GotoByMP3FrameNo(f.CurrentPageItem.TotalFrames);
+                DrawParent replayed = f.DrawManager.FindDrawByResourceNo(resource.ResourceNo);
+                Assert.IsType<DrawImage>(replayed);
+                Assert.Equal(resource.Bounds, replayed.Bounds);
             }
         }
 
