@@ -202,9 +202,8 @@ namespace ixtalio
             m_ptMouseActionStartPosition = ptPoint;
             m_rtSaveOuterPoint = m_ptOuterPoint;
 
-            // The handle hides during the drag. Capture keeps routing the moves and the release to
+            // Capture keeps routing the moves and the release to
             // this control.
-            Visible = false;
             Capture = true;
         }
 
@@ -215,7 +214,6 @@ namespace ixtalio
             m_ptMouseActionStartPosition = e.Location;
             m_rtSaveOuterPoint = m_ptOuterPoint;
 
-            Visible = false;
             Capture = true;
         }
 
