@@ -1105,7 +1105,7 @@ namespace ixtalio.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int PlayingVolume {
             get {
                 return ((int)(this["PlayingVolume"]));
