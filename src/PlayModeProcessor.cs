@@ -2692,10 +2692,15 @@ namespace ixtalio
                         ChangeToolPropertyUIStateInPlayMode();
 
                         // If the dialog moved away from the pointer stick, its session is closed
-                        // in the log, so that replay hides the stick.
+                        // in the log, so that replay hides the stick; if it moved to the stick, a
+                        // session is opened, so that replay shows it.
                         if (ttOld == ToolType.PointerStickTool && ToolBox.ToolType != ToolType.PointerStickTool)
                         {
                             AddPointerStickEnd();
+                        }
+                        else if (ttOld != ToolType.PointerStickTool && ToolBox.ToolType == ToolType.PointerStickTool)
+                        {
+                            AddPointerStickStart();
                         }
 
                         wmcjRet = WorkModeCrossJob.SettingQuickToolUI;

@@ -730,10 +730,12 @@ namespace ixtalio
                     //  모드 전환 관련 처리
                     ChangeToolPropertyUIStateInRecordMode();
                     // The previous tool is captured before the dialog opens. After it closes, an
-                    // end action is added only if the dialog moved the tool away from the pointer
-                    // stick.
+                    // end action is added if the dialog moved the tool away from the pointer
+                    // stick, and a start action if it moved the tool to the stick.
                     if( _toolTypePrev == ToolType.PointerStickTool && ToolBox.ToolType != ToolType.PointerStickTool ) {
                         AddPointerStickEnd();
+                    } else if( _toolTypePrev != ToolType.PointerStickTool && ToolBox.ToolType == ToolType.PointerStickTool ) {
+                        AddPointerStickStart();
                     }
                     _workJob    = WorkModeCrossJob.SettingQuickToolUI;                  //  퀵툴 설정 UI가 바뀌었는 것을 알림
                     break;

@@ -82,10 +82,17 @@ namespace ixtalio.Tests
                 Key(f, Keys.Space);
                 Assert.Equal(ToolType.PointerStickTool, f.ToolBox.ToolType);
                 Key(f, Keys.Space);
-                Assert.Equal(2, Rows(f).Count);
+                // Picking the stick in the ToolBox (Alt) starts it too.
+                f.ToolBox.Shown += (s, e) => { f.ToolBox.SetPointerStickTool(); f.ToolBox.Close(); };
+                Key(f, Keys.RButton | Keys.ShiftKey | Keys.Alt);
+                Key(f, Keys.Space);
+                Assert.Equal(4, Rows(f).Count);
                 MainFormDriver.Call(f, "StopRecording");
-                Assert.Equal((byte)ActionType.PointerStickStart, f.CurrentPageItem.GetAction(0).ActionType);
-                Assert.Equal((byte)ActionType.PointerStickEnd, f.CurrentPageItem.GetAction(1).ActionType);
+                for (int i = 0; i < 4; i += 2)
+                {
+                    Assert.Equal((byte)ActionType.PointerStickStart, f.CurrentPageItem.GetAction(i).ActionType);
+                    Assert.Equal((byte)ActionType.PointerStickEnd, f.CurrentPageItem.GetAction(i + 1).ActionType);
+                }
             }
         }
 
