@@ -331,6 +331,9 @@ namespace ixtalio
             Bass.BASS_ChannelStop(m_nPlayChannel);
             Bass.BASS_ChannelSetPosition(m_nPlayChannel, 0);
 
+            GetMP3Position();
+            SetProgressBar();
+
             if (MP3Stop != null)
             {
                 MP3Stop();

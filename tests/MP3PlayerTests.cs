@@ -50,7 +50,9 @@ namespace ixtalio.Tests
                     player.Play();
                     Assert.Equal(2, played);
 
+                    // Stop goes back to 0 and shows it on the bar.
                     player.Stop();
+                    Assert.Equal(0, MainFormDriver.Field<System.Windows.Forms.ProgressBar>(player, "pbMP3ProgressBar").Value);
                     player.Play();
                     Assert.Equal(0, played);
                     Thread.Sleep(1200);
