@@ -35,19 +35,10 @@ namespace ixtalio
 
                 m_dpFontProperty.FontFamily = xUtilMainXml["text", "fontfamily"];
             }
-            // Style flags are only ever switched on here; a reload never clears one already set.
-            if (xUtilMainXml["text", "bold"] == "true")
-            {
-                m_dpFontProperty.FontBold = true;
-            }
-            if (xUtilMainXml["text", "italic"] == "true")
-            {
-                m_dpFontProperty.FontItalic = true;
-            }
-            if (xUtilMainXml["text", "underline"] == "true")
-            {
-                m_dpFontProperty.FontUnderline = true;
-            }
+            // Style flags are set from the file, so a reload clears one turned off.
+            m_dpFontProperty.FontBold = xUtilMainXml["text", "bold"] == "true";
+            m_dpFontProperty.FontItalic = xUtilMainXml["text", "italic"] == "true";
+            m_dpFontProperty.FontUnderline = xUtilMainXml["text", "underline"] == "true";
             if (xUtilMainXml["text", "fontsize"] != "")
             {
                 // int.Parse throws on any non-number, so a malformed size, color index or opacity
