@@ -69,6 +69,19 @@ namespace ixtalio
             get { return hsbTimeLine; }
         }
 
+        /// <summary>
+        /// The time line scroll bar's value is an MP3 frame number from 0 to the page total, and one
+        /// large step equals the frames that fit across the wave form's width in pixels. A scroll
+        /// bar's value reaches Maximum - LargeChange + 1 at most, so Maximum lies that step past
+        /// the total.
+        /// </summary>
+        public void SetTimeLineRange(uint p_u32TotalFrames)
+        {
+            int largeChange = (int)(ValueUtil.ConvertDisplayWidthToMP3Frames(pbWaveForm.Width));
+            hsbTimeLine.Maximum = (int)p_u32TotalFrames + largeChange - 1;
+            hsbTimeLine.LargeChange = largeChange;
+        }
+
         public KryptonHeaderGroup ActionModifyToolHeaderGroup
         {
             get { return hgActionModifyTool; }
@@ -1230,12 +1243,8 @@ namespace ixtalio
             activePageItem.GetTotalFrames();
 
             uint pageTimeMaxValue = activePageItem.TotalFrames;
-            // The scroll bar value is an MP3 frame number from 0 to the page total. The uint is
-            // cast to int.
-            hsbTimeLine.Maximum = (int)pageTimeMaxValue;
+            SetTimeLineRange(pageTimeMaxValue);
             hsbTimeLine.Value = 0;
-            // One large step equals the frames that fit across the wave form's width in pixels.
-            hsbTimeLine.LargeChange = (int)(ValueUtil.ConvertDisplayWidthToMP3Frames(pbWaveForm.Width));
 
             hsbTimeLine.SmallChange = 1;
             
@@ -1322,7 +1331,7 @@ namespace ixtalio
             if (m_piCurrentPageItem == null)
                 return;
             
-            hsbTimeLine.LargeChange = (int)(ValueUtil.ConvertDisplayWidthToMP3Frames(pbWaveForm.Width));
+            SetTimeLineRange(m_piCurrentPageItem.TotalFrames);
 
             switch (m_enumWorkMode)
             {

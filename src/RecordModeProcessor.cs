@@ -176,7 +176,7 @@ namespace ixtalio
             //  페이지 저장
             CurrentPageItem.SavePage();
             //  타임라인 갱신
-            TimeLineHScrollBar.Maximum  = (int) CurrentPageItem.TotalFrames;
+            m_mfMainForm.SetTimeLineRange( CurrentPageItem.TotalFrames );
             //  행동 리스트 클리어
             ActionListDataGridView.Rows.Clear();
             // The action list is rebuilt from the page, so the rows match the saved actions rather
@@ -1611,11 +1611,9 @@ namespace ixtalio
             // scrollbar.
             CurrentPageItem.GetTotalFrames();
             UInt32  _u32TotalFrames     = CurrentPageItem.TotalFrames;
-            TimeLineHScrollBar.Maximum  = (int) _u32TotalFrames;
+            m_mfMainForm.SetTimeLineRange( _u32TotalFrames );
             TimeLineHScrollBar.Value    = 0;
-            // One page of scrolling equals the number of MP3 frames that the waveform box width
-            // represents, and the arrow buttons move one frame.
-            TimeLineHScrollBar.LargeChange  = (int) ValueUtil.ConvertDisplayWidthToMP3Frames( WaveFormPictureBox.Width );
+            // The arrow buttons move one frame.
             TimeLineHScrollBar.SmallChange  = 1;
         }
     }

@@ -577,7 +577,7 @@ namespace ixtalio
 
             CurrentPageItem.SavePage();
 
-            TimeLineHScrollBar.Maximum = (int)CurrentPageItem.TotalFrames;
+            m_mfMainForm.SetTimeLineRange(CurrentPageItem.TotalFrames);
 
             ActionListDataGridView.Rows.Clear();
 
@@ -610,7 +610,7 @@ namespace ixtalio
 
             CurrentPageItem.SavePage();
 
-            TimeLineHScrollBar.Maximum = (int)CurrentPageItem.TotalFrames;
+            m_mfMainForm.SetTimeLineRange(CurrentPageItem.TotalFrames);
 
             ActionListDataGridView.Rows.Clear();
 
@@ -677,7 +677,7 @@ namespace ixtalio
 
             CurrentPageItem.SavePage();
 
-            TimeLineHScrollBar.Maximum = (int)CurrentPageItem.TotalFrames;
+            m_mfMainForm.SetTimeLineRange(CurrentPageItem.TotalFrames);
 
             ActionListDataGridView.Rows.Clear();
             ActionItem actionItem;

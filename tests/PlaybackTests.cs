@@ -149,6 +149,8 @@ namespace ixtalio.Tests
                 Select(f, 40, 50);
                 MainFormDriver.Call(f, "DeleteSelectionPart");
                 Assert.Equal(90u, f.CurrentPageItem.TotalFrames);
+                // The time line scroll bar still reaches the page's last frame.
+                Assert.Equal(90, f.TimeLineHScrollBar.Maximum - f.TimeLineHScrollBar.LargeChange + 1);
                 Assert.Equal("StrokesGroupCreate@10 StrokesMove@70", Actions(f.CurrentPageItem));
                 Assert.Equal(40u, Stop(f).SelectionPointMP3FrameNo);
             }
