@@ -69,12 +69,12 @@ namespace ixtalio
             // 
             // buttonOk
             // 
-            this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOk.Location = new System.Drawing.Point(84, 78);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new System.Drawing.Size(88, 30);
             this.buttonOk.TabIndex = 4;
             this.buttonOk.Values.Text = "확인(OK)";
+            this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
             // buttonCancel
             // 
@@ -112,6 +112,24 @@ namespace ixtalio
         public LectureInfo()
         {
             InitializeComponent();
+        }
+
+        // A lecture is not saved without a title and a type: OK closes the dialog only when both
+        // hold text, and otherwise says what is missing and stays open.
+        private void buttonOk_Click(object sender, EventArgs e)
+        {
+            if (textLectureTitle.Text.Trim().Length == 0)
+            {
+                InteractiveBox.Message("강의 제목을 입력하세요.");
+            }
+            else if (textLectureType.Text.Trim().Length == 0)
+            {
+                InteractiveBox.Message("강의 유형을 입력하세요.");
+            }
+            else
+            {
+                DialogResult = DialogResult.OK;
+            }
         }
 
         //강의 제목
