@@ -140,7 +140,6 @@ namespace ixtalio
             gLine.SmoothingMode = SmoothingMode.AntiAlias ;
             gLine.FillEllipse(m_brushHandleBoxFace, m_rtHandleBox);
             gLine.DrawEllipse(m_penHandleBoxBorder, m_rtHandleBox);
-            gLine.Dispose();
         }
         #endregion
 
