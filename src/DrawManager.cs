@@ -132,13 +132,14 @@ namespace ixtalio
         }
 
         /// <summary>
-        /// Elements earlier in the list win when several overlap, while later ones are painted over
-        /// them.
+        /// Elements later in the list win when several overlap, since they are painted over
+        /// earlier ones.
         /// </summary>
         public DrawParent SelectDraw(Point p_ptPoint)
         {
-            foreach (DrawParent dpDraw in m_arrayDrawList)
+            for (int i = m_arrayDrawList.Count - 1; i >= 0; i--)
             {
+                DrawParent dpDraw = (DrawParent)m_arrayDrawList[i];
                 // Only the hit element is selected; others already selected stay so.
                 if (dpDraw.HitTest(p_ptPoint))
                 {
