@@ -37,7 +37,7 @@ namespace ixtalio
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            Point p = ViewUtil.LParamToPoint(m.LParam.ToInt32());
+            Point p = ViewUtil.LParamToPoint(unchecked((int)m.LParam.ToInt64()));
             MouseEventArgs e = null;
             
             switch (m.Msg)
