@@ -190,6 +190,12 @@ namespace ixtalio
 
                 if (m_strMP3Path != "")
                 {
+                    if (m_nPlayChannel != -1)
+                    {
+                        Bass.BASS_StreamFree(m_nPlayChannel);
+                        m_nPlayChannel = -1;
+                    }
+
                     m_nPlayChannel = Bass.BASS_StreamCreateFile(m_strMP3Path, 0, 0, BASSFlag.BASS_DEFAULT);
                     
                     GetMP3Length();
@@ -272,6 +278,11 @@ namespace ixtalio
         /// </summary>
         private void btnPlayPause_Click(object sender, EventArgs e)
         {
+            if (btnPlayPause.Tag == null)
+            {
+                return;
+            }
+
             MediaButtonState enumBtnState = (MediaButtonState)btnPlayPause.Tag;
 
             if (enumBtnState == MediaButtonState.PlayEnable)
