@@ -77,7 +77,7 @@ namespace ixtalio
 				// Assigning a new image replaces the stored background file with a PNG. Any file
 				// of the old extension is deleted first, because the path depends on the
 				// extension.
-				if(m_imgLectureImage != null)
+				if(m_imgLectureImage != null && m_imgLectureImage != value)
 				{
 					m_imgLectureImage.Dispose();
 				}
@@ -91,6 +91,7 @@ namespace ixtalio
 
 				m_imgLectureImage = value;
 				m_strLectureImageFileExt = ".png";
+				m_enumLectureImageType = LectureImageType.LectureImage;
 				string strNewLectureImagePath = GetLectureImagePath();
 				// This assumes a non-null value. Saving to the page folder also makes this setter
 				// write to disk.
