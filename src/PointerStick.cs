@@ -41,7 +41,6 @@ namespace ixtalio
             {
                 g.DrawImage(this.m_imgPointerStick, 0, 0);
             }
-            g.Dispose();
         }
     }
 }
