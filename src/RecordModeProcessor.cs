@@ -204,8 +204,9 @@ namespace ixtalio
         public bool RecordCallBack( int p_channelRecord, IntPtr p_ptrBuffer, int p_nLength, IntPtr p_ptrUser )
         {
             //  웨이브폼 렌더링
-            if( m_wfWaveFormDrawer != null ) {
-                m_wfWaveFormDrawer.RenderRecording(p_ptrBuffer, p_nLength);
+            WaveForm _wfWaveFormDrawer = m_wfWaveFormDrawer;
+            if( _wfWaveFormDrawer != null ) {
+                _wfWaveFormDrawer.RenderRecording(p_ptrBuffer, p_nLength);
                 // RecordCallBack runs on a BASS recording thread, so drawing is handed to the UI
                 // thread with BeginInvoke instead of touching the picture boxes here.
                 m_mfMainForm.BeginInvoke( m_irpInvokeRecordProc );
