@@ -691,11 +691,11 @@ namespace ixtalio
             m_mfMainForm.Updated = true;
 
             // The frame numbers are widened to long so that a negative offset is added as a signed
-            // value. The result is then narrowed back to uint. For example, a start of 100 with an
-            // offset of -1 gives 99. The selection follows the actions that the page item has just
-            // shifted.
-            m_u32SelectionStartMP3FrameNo = (uint)((long)m_u32SelectionStartMP3FrameNo + offset);
-            m_u32SelectionEndMP3FrameNo = (uint)((long)m_u32SelectionEndMP3FrameNo + offset);
+            // value. The result is kept at 0 or above, as the actions at frame 0 stay, and narrowed
+            // back to uint. For example, a start of 100 with an offset of -1 gives 99. The selection
+            // follows the actions that the page item has just shifted.
+            m_u32SelectionStartMP3FrameNo = (uint)Math.Max(0L, (long)m_u32SelectionStartMP3FrameNo + offset);
+            m_u32SelectionEndMP3FrameNo = (uint)Math.Max(0L, (long)m_u32SelectionEndMP3FrameNo + offset);
             return m_u32SelectionStartMP3FrameNo;
         }
 
@@ -995,9 +995,9 @@ namespace ixtalio
                     endSelectRowNo = dgvSRow.Index;
                 }
             }
-            // With no selected rows the bounds keep their initial extremes and the loop below does
-            // not run.
-            if (startSelectRowNo == -1 || endSelectRowNo == -1)
+            // With no selected rows the bounds keep their initial extremes, and the click leaves the
+            // selection and the timeline as they are.
+            if (startSelectRowNo == int.MaxValue || endSelectRowNo == int.MinValue)
             {
                 return;
             }

@@ -181,6 +181,36 @@ namespace ixtalio.Tests
                 Assert.Equal("StrokesGroupCreate@10 StrokesMove@81", Actions(f.CurrentPageItem));
                 Assert.Equal(71u, Stop(f).SelectionStartMP3FrameNo);
                 Assert.Equal(71u, Stop(f).SelectionPointMP3FrameNo);
+                // A range from frame 0 moves back as its actions do, its start staying at 0.
+                Select(f, 0, 20);
+                MainFormDriver.Click(f, "cmsSyncMinusSelectedAction_Click");
+                Assert.Equal("StrokesGroupCreate@9 StrokesMove@81", Actions(f.CurrentPageItem));
+                Assert.Equal(0u, Stop(f).SelectionStartMP3FrameNo);
+                Assert.Equal(0u, Stop(f).SelectionPointMP3FrameNo);
+            }
+        }
+
+        // J32: a click on an action row selects its range; a click that leaves no row selected
+        // (a Ctrl+click on the only selected one) keeps the range and the cursor.
+        [Fact]
+        public void ActionRowClickSelectsItsRangeAndOneLeavingNoRowSelectedKeepsIt()
+        {
+            using (MainForm f = RecordedForm())
+            {
+                DataGridView grid = f.ActionListDataGridView;
+                MainFormDriver.Call(f, "AddActionRow", f.CurrentPageItem.GetAction(0));
+                grid.Size = new System.Drawing.Size(300, 200);
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+                grid.Rows[0].Selected = true;
+                MainFormDriver.Call(f, "dgvActionList_MouseClick", grid, click);
+                Assert.Equal(10u, Stop(f).SelectionStartMP3FrameNo);
+                Assert.Equal(10u, Stop(f).SelectionPointMP3FrameNo);
+
+                grid.ClearSelection();
+                MainFormDriver.Call(f, "dgvActionList_MouseClick", grid, click);
+                Assert.Equal(10u, Stop(f).SelectionStartMP3FrameNo);
+                Assert.Equal(10u, Stop(f).SelectionPointMP3FrameNo);
             }
         }
 
