@@ -270,7 +270,7 @@ namespace ixtalio
             {
                 // The dialog closes on Ctrl+Enter. KeyPreview lets the form see this key before
                 // the multiline text box adds a line break.
-                e.SuppressKeyPress = false;
+                e.SuppressKeyPress = true;
                 SetOKClose();
             }
         }
@@ -377,13 +377,13 @@ namespace ixtalio
             // Opacity wraps from the minimum to the maximum. The step goes by Increment, so from
             // 30 it moves to 40, and so on.
             if (this.udFontOpacity.Value == this.udFontOpacity.Minimum) this.udFontOpacity.Value = this.udFontOpacity.Maximum;
-            else this.udFontOpacity.Value = this.udFontOpacity.Value - this.udFontOpacity.Increment;
+            else this.udFontOpacity.Value = Math.Max(this.udFontOpacity.Value - this.udFontOpacity.Increment, this.udFontOpacity.Minimum);
         }
 
         private void btnFontOpacityStepRight_Click(object sender, EventArgs e)
         {
             if (this.udFontOpacity.Value == this.udFontOpacity.Maximum) this.udFontOpacity.Value = this.udFontOpacity.Minimum;
-            else this.udFontOpacity.Value = this.udFontOpacity.Value + this.udFontOpacity.Increment;
+            else this.udFontOpacity.Value = Math.Min(this.udFontOpacity.Value + this.udFontOpacity.Increment, this.udFontOpacity.Maximum);
         }
 
         private void charButton_Click(object sender, EventArgs e)
