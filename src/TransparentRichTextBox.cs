@@ -280,14 +280,13 @@ namespace ixtalio
             // defaults.
             if(xuXml["text", "fontfamily"] != "")
                 m_strFontFamily = xuXml["text", "fontfamily"];
-            // Flags are only ever set to true here; a stored "false" leaves the current value
-            // unchanged.
-            if(xuXml["text", "bold"] == "true")
-                m_boolBold = true;
-            if (xuXml["text", "italic"] == "true")
-                m_boolItalic = true;
-            if (xuXml["text", "underline"] == "true")
-                m_boolUnderline = true;
+            // Flags take the stored value; only the text "true" counts as set.
+            if(xuXml["text", "bold"] != "")
+                m_boolBold = xuXml["text", "bold"] == "true";
+            if (xuXml["text", "italic"] != "")
+                m_boolItalic = xuXml["text", "italic"] == "true";
+            if (xuXml["text", "underline"] != "")
+                m_boolUnderline = xuXml["text", "underline"] == "true";
             if (xuXml["text", "fontsize"] != "")
                 m_nFontSize = int.Parse(xuXml["text", "fontsize"]);
             if (xuXml["text", "colorindex"] != "")
