@@ -42,12 +42,12 @@ namespace ixtalio
 
         private XmlNode CreateRootNode()
         {
-            // If the first child exists but is not a declaration, this cast throws.
-            XmlDeclaration xdXmlDec = (XmlDeclaration)m_xdXmlDoc.FirstChild;
+            // If the first child is not a declaration, one is inserted at the front.
+            XmlDeclaration xdXmlDec = m_xdXmlDoc.FirstChild as XmlDeclaration;
             if (xdXmlDec == null)
             {
                 xdXmlDec = m_xdXmlDoc.CreateXmlDeclaration("1.0", "utf-8", "");
-                m_xdXmlDoc.AppendChild(xdXmlDec);
+                m_xdXmlDoc.PrependChild(xdXmlDec);
             }
 
             XmlNode xnRoot = m_xdXmlDoc.DocumentElement;
@@ -131,7 +131,10 @@ namespace ixtalio
             {
                 foreach (XmlNode xnChild in xnlNodes)
                 {
-                    xnParentNode.RemoveChild(xnChild);
+                    if (xnChild.ParentNode == xnParentNode)
+                    {
+                        xnParentNode.RemoveChild(xnChild);
+                    }
                 }
             }
         }
