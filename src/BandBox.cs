@@ -249,9 +249,6 @@ namespace ixtalio
             g.DrawRectangle(m_penHandleBoxBorder, m_rtRightTopBox.X, m_rtRightTopBox.Y, m_rtRightTopBox.Width, m_rtRightTopBox.Height);
             g.DrawRectangle(m_penHandleBoxBorder, m_rtRightBottomBox.X, m_rtRightBottomBox.Y, m_rtRightBottomBox.Width, m_rtRightBottomBox.Height);
             g.DrawRectangle(m_penHandleBoxBorder, m_rtLeftBottomBox.X, m_rtLeftBottomBox.Y, m_rtLeftBottomBox.Width, m_rtLeftBottomBox.Height);
-
-            // 3. gdi 객체 메모리 해제..
-            g.Dispose();
         }
 
         /// <summary>

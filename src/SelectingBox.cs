@@ -27,7 +27,6 @@ namespace ixtalio
             g.DrawRectangle(pen, rectOuter);
             pen.Dispose();
             brush.Dispose();
-            g.Dispose();
         }
     }
 
