@@ -8,8 +8,8 @@ using Xunit;
 
 namespace ixtalio.Tests
 {
-    // The lecture file and page jobs (J02-J04, J07-J10, J12) as MainForm runs them, past the
-    // dialogs that ask a person (LectureInfo, OpenFileDialog, the delete question).
+    // The lecture file and page jobs as MainForm runs them, past the dialogs that ask a person
+    // (LectureInfo, OpenFileDialog, the delete question).
     public class LectureFileTests
     {
         static string Native(string path)

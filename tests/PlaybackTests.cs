@@ -190,7 +190,7 @@ namespace ixtalio.Tests
             }
         }
 
-        // J32: a click on an action row selects its range; a click that leaves no row selected
+        // A click on an action row selects its range; a click that leaves no row selected
         // (a Ctrl+click on the only selected one) keeps the range and the cursor.
         [Fact]
         public void ActionRowClickSelectsItsRangeAndOneLeavingNoRowSelectedKeepsIt()

@@ -9,7 +9,7 @@ namespace ixtalio.Tests
 {
     public class ToolTests
     {
-        // J36: a shape button and a line colour picked in the ToolBox are what the next drawing uses.
+        // A shape button and a line colour picked in the ToolBox are what the next drawing uses.
         [Fact]
         public void ShapeButtonAndLineColourSetTheToolAndStyleOfTheNextDrawing()
         {
@@ -29,7 +29,7 @@ namespace ixtalio.Tests
             }
         }
 
-        // J38: what the text box editor saves as .rxm is what the page's text box and the editor read back.
+        // What the text box editor saves as .rxm is what the page's text box and the editor read back.
         [Fact]
         public void TextBoxSavedAsRxmIsReadBackByThePageAndTheEditor()
         {
@@ -57,7 +57,7 @@ namespace ixtalio.Tests
             }
         }
 
-        // J39: Tab on an active page collapses the action panel and, through it, the audio panel; Tab again opens both.
+        // Tab on an active page collapses the action panel and, through it, the audio panel; Tab again opens both.
         [Fact]
         public void TabCollapsesBothPanelsAndTabAgainOpensThem()
         {
@@ -78,7 +78,7 @@ namespace ixtalio.Tests
             }
         }
 
-        // J40: in a Choice box, N answers No (a guard cancels the box if the key does nothing).
+        // In a Choice box, N answers No (a guard cancels the box if the key does nothing).
         [Fact]
         public void ChoiceBoxAnswersNoToTheNKey()
         {
