@@ -494,11 +494,11 @@ namespace ixtalio
             {
                 if (ToolBox.ToolType == ToolType.PointerStickTool)
                 {
-                    byte byteActionType = 122;    // prtPointerStickPoint
+                    byte bytePacketType = (byte)PacketType.PointerStickPoint;
                     uint u32FrameNo = GetCurrentPlayMP3FrameNo();
                     uint u32DrawNo = 0;
 
-                    PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                    PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                     piPacketItem.FloatParam1 = e.X;
                     piPacketItem.FloatParam2 = e.Y;
                 }
@@ -514,7 +514,7 @@ namespace ixtalio
         {
             CurrentInkPanel.Invalidate(ViewUtil.NormalizeRectangle(p_dpDraw.PaintBounds), true);
 
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
             PacketItem piPacketItem;
@@ -527,13 +527,11 @@ namespace ixtalio
                 ChangeToolPropertyUIStateInPlayMode();
                 p_dpDraw.SetSelect(false);
 
-                // These numbers must equal the matching PacketType values, because PacketPlay and
-                // CreateActionAndAddRow cast the stored byte back to PacketType.
-                byteActionType = 21;//prtLineDraw;
+                bytePacketType = (byte)PacketType.LineDraw;
                 u32FrameNo = GetCurrentPlayMP3FrameNo();
                 u32DrawNo = p_dpDraw.DrawNo;
 
-                piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                 piPacketItem.FloatParam1 = p_fX1;
                 piPacketItem.FloatParam2 = p_fY1;
                 piPacketItem.FloatParam3 = p_fX2;
@@ -545,8 +543,8 @@ namespace ixtalio
 
                 // The property packet shares the creation frame and draw number. It gets no action
                 // row, so each line shows up once in the action list.
-                byteActionType = 22;//prtLineDrawProperty;
-                piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                bytePacketType = (byte)PacketType.LineDrawProperty;
+                piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                 piPacketItem.FloatParam1 = dlDrawLine.LineColorIndex;
                 piPacketItem.FloatParam2 = (byte)dlDrawLine.LineThickness;
                 piPacketItem.FloatParam3 = dlDrawLine.LineOpacity;
@@ -555,11 +553,11 @@ namespace ixtalio
             }
             else                   // 이동 또는 수정
             {
-                byteActionType = 23;//prtLinePointMove;
+                bytePacketType = (byte)PacketType.LinePointMove;
                 u32FrameNo = GetCurrentPlayMP3FrameNo();
                 u32DrawNo = p_dpDraw.DrawNo;
 
-                piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                 piPacketItem.FloatParam1 = p_fX1;
                 piPacketItem.FloatParam2 = p_fY1;
                 piPacketItem.FloatParam3 = p_fX2;
@@ -571,11 +569,11 @@ namespace ixtalio
 
         public void onDrawPopBlinkerShowInPlayMode(DrawPopBlinker p_dpDrawPopBlinker, float p_fX, float p_fY)
         {
-            byte byteActionType = 101;//prtPopBlinkerShow;
+            byte bytePacketType = (byte)PacketType.PopBlinkerShow;
             uint u32FrameNo = GetCurrentPlayMP3FrameNo();
             uint u32DrawNo = p_dpDrawPopBlinker.DrawNo;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
             piPacketItem.FloatParam1 = p_fX;
             piPacketItem.FloatParam2 = p_fY;
             piPacketItem.ByteParam = (byte)p_dpDrawPopBlinker.PopBlinkerType;
@@ -585,7 +583,7 @@ namespace ixtalio
 
         public void onDrawBoundsChangedInPlayMode(DrawParent p_dpDraw, float p_fX, float p_fY, float p_fWidth, float p_fHeight)
         {
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
             PacketItem piPacketItem;
@@ -598,11 +596,11 @@ namespace ixtalio
 
                 if (p_dpDraw.DrawType == DrawType.DrawShape)
                 {
-                    byteActionType = 31;//prtShapeDraw;
+                    bytePacketType = (byte)PacketType.ShapeDraw;
                     u32FrameNo = GetCurrentPlayMP3FrameNo();
                     u32DrawNo = p_dpDraw.DrawNo;
 
-                    piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                    piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                     piPacketItem.FloatParam1 = p_fX;
                     piPacketItem.FloatParam2 = p_fY;
                     piPacketItem.FloatParam3 = p_fWidth;
@@ -613,8 +611,8 @@ namespace ixtalio
 
                     DrawShape dsDrawShape = (DrawShape)p_dpDraw;
 
-                    byteActionType = 32;//prtShapeDrawProperty;
-                    piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                    bytePacketType = (byte)PacketType.ShapeDrawProperty;
+                    piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                     // Two byte-sized values are packed into one float. The first argument becomes
                     // the high byte, which PacketPlay reads back with SplitHighByte. For example,
                     // FillFace = 1 and DrawBorder = 0 are read as high 1 and low 0.
@@ -636,29 +634,29 @@ namespace ixtalio
                 switch (p_dpDraw.DrawType)
                 {
                     case DrawType.DrawStrokes:
-                        byteActionType = 7;//prtStrokesBoundsChange;
+                        bytePacketType = (byte)PacketType.StrokesBoundsChange;
                         break;
 
                     case DrawType.DrawShape:
-                        byteActionType = 34;// prtShapeBoundsChange;
+                        bytePacketType = (byte)PacketType.ShapeBoundsChange;
                         break;
 
                     case DrawType.DrawFLV:
-                        byteActionType = 47;// prtFLVBoundsChange;
+                        bytePacketType = (byte)PacketType.FLVBoundsChange;
                         break;
 
                     case DrawType.DrawSWF:
-                        byteActionType = 64;// prtSWFBoundsChange;
+                        bytePacketType = (byte)PacketType.SWFBoundsChange;
                         break;
 
                     case DrawType.DrawImage:
-                        byteActionType = 73;//prtImageBoundsChange;
+                        bytePacketType = (byte)PacketType.ImageBoundsChange;
                         break;
                 }
                 u32FrameNo = GetCurrentPlayMP3FrameNo();
                 u32DrawNo = p_dpDraw.DrawNo;
 
-                piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                 piPacketItem.FloatParam1 = p_fX;
                 piPacketItem.FloatParam2 = p_fY;
                 piPacketItem.FloatParam3 = p_fWidth;
@@ -673,48 +671,48 @@ namespace ixtalio
 
         public void onDrawMoveInPlayMode(DrawParent p_dpDraw, float p_fX, float p_fY)
         {
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
 
             switch (p_dpDraw.DrawType)
             {
                 case DrawType.DrawStrokes:
-                    byteActionType = 6;//prtStrokesMove;
+                    bytePacketType = (byte)PacketType.StrokesMove;
                     break;
 
                 case DrawType.DrawShape:
-                    byteActionType = 33;//prtShapeMove;
+                    bytePacketType = (byte)PacketType.ShapeMove;
                     break;
 
                 case DrawType.DrawFLV:
-                    byteActionType = 46;//prtFLVMove;
+                    bytePacketType = (byte)PacketType.FLVMove;
                     break;
 
                 case DrawType.DrawSWF:
-                    byteActionType = 63;// prtSWFMove;
+                    bytePacketType = (byte)PacketType.SWFMove;
                     break;
 
                 case DrawType.DrawImage:
-                    byteActionType = 72;//prtImageMove;
+                    bytePacketType = (byte)PacketType.ImageMove;
                     break;
 
                 case DrawType.DrawMP3:
-                    byteActionType = 86;//prtMP3Move;
+                    bytePacketType = (byte)PacketType.MP3Move;
                     break;
 
                 case DrawType.DrawRichXML:
-                    byteActionType = 92;//prtXMLTextMove;
+                    bytePacketType = (byte)PacketType.XMLTextMove;
                     break;
 
                 case DrawType.DrawPopBlinker:
-                    byteActionType = 102;// prtPopBlinkerMove;
+                    bytePacketType = (byte)PacketType.PopBlinkerMove;
                     break;
             }
             u32FrameNo = GetCurrentPlayMP3FrameNo();
             u32DrawNo = p_dpDraw.DrawNo;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
             piPacketItem.FloatParam1 = p_fX;
             piPacketItem.FloatParam2 = p_fY;
 
@@ -723,33 +721,33 @@ namespace ixtalio
 
         public void onDrawStrokesStrokeStartInPlayMode(DrawParent p_dpDraw)
         {
-            byte byteActionType = 3;//prtStrokesStrokeStart;
+            byte bytePacketType = (byte)PacketType.StrokesStrokeStart;
             uint u32FrameNo = GetCurrentPlayMP3FrameNo();
             uint u32DrawNo = p_dpDraw.DrawNo;
 
             // Stroke start, point and end packets get no action row. Only the group creation is
             // listed, and its end frame is extended by each stroke end.
-            CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
         }
 
         public void onDrawStrokesStrokePointInPlayMode(DrawParent p_dpDraw, float p_fX, float p_fY)
         {
-            byte byteActionType = 4;//prtStrokesStrokePoint;
+            byte bytePacketType = (byte)PacketType.StrokesStrokePoint;
             uint u32FrameNo = GetCurrentPlayMP3FrameNo();
             uint u32DrawNo = p_dpDraw.DrawNo;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
             piPacketItem.FloatParam1 = p_fX;
             piPacketItem.FloatParam2 = p_fY;
         }
 
         public void onDrawStrokesStrokeEndInPlayMode(DrawParent p_dpDraw)
         {
-            byte byteActionType = 5;//prtStrokesStrokeEnd;
+            byte bytePacketType = (byte)PacketType.StrokesStrokeEnd;
             uint u32FrameNo = GetCurrentPlayMP3FrameNo();
             uint u32DrawNo = p_dpDraw.DrawNo;
 
-            CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
 
             // Extends the listed group action so that it covers up to the end of this stroke.
             UpdateCurrentActionEndMP3Frame(u32FrameNo);
@@ -758,18 +756,18 @@ namespace ixtalio
 
         public void onDrawStrokesGroupCreatedInPlayMode(DrawParent p_dpDraw)
         {
-            byte byteActionType = 1;//prtStrokesGroupCreate;
+            byte bytePacketType = (byte)PacketType.StrokesGroupCreate;
             uint u32FrameNo = GetCurrentPlayMP3FrameNo();
             uint u32DrawNo = p_dpDraw.DrawNo;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
             // Kept so that later stroke ends can update this action's end frame.
             m_aiCurrentActionItem = CreateActionAndAddRow(piPacketItem);
 
             DrawStrokes dsDrawStrokes = (DrawStrokes)p_dpDraw;
 
-            byteActionType = 2;//prtStrokesDrawProperty;
-            piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            bytePacketType = (byte)PacketType.StrokesDrawProperty;
+            piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
             piPacketItem.FloatParam1 = dsDrawStrokes.StrokeColorIndex;
             // Thickness is stored through a byte, and PacketPlay casts it back through a byte, so
             // its enum values must fit in 0 to 255.
@@ -779,24 +777,24 @@ namespace ixtalio
 
         public void onDrawMediaPlayInPlayMode(DrawParent p_dpDraw, int p_nPosition)
         {
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
 
             switch (p_dpDraw.DrawType)
             {
                 case DrawType.DrawFLV:
-                    byteActionType = 42;//prtFLVMediaPlay;
+                    bytePacketType = (byte)PacketType.FLVMediaPlay;
                     break;
 
                 case DrawType.DrawMP3:
-                    byteActionType = 82;//prtMP3MediaPlay;
+                    bytePacketType = (byte)PacketType.MP3MediaPlay;
                     break;
             }
             u32FrameNo = GetCurrentPlayMP3FrameNo();
             u32DrawNo = p_dpDraw.DrawNo;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
             piPacketItem.FloatParam1 = p_nPosition;
 
             CreateActionAndAddRow(piPacketItem);
@@ -804,72 +802,72 @@ namespace ixtalio
 
         public void onDrawMediaPauseInPlayMode(DrawParent p_dpDraw)
         {
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
 
             switch (p_dpDraw.DrawType)
             {
                 case DrawType.DrawFLV:
-                    byteActionType = 43;//prtFLVMediaPause;
+                    bytePacketType = (byte)PacketType.FLVMediaPause;
                     break;
 
                 case DrawType.DrawMP3:
-                    byteActionType = 83;//prtMP3MediaPause;
+                    bytePacketType = (byte)PacketType.MP3MediaPause;
                     break;
             }
             u32FrameNo = GetCurrentPlayMP3FrameNo();
             u32DrawNo = p_dpDraw.DrawNo;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
 
             CreateActionAndAddRow(piPacketItem);
         }
 
         public void onDrawMediaStopInPlayMode(DrawParent p_dpDraw)
         {
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
 
             switch (p_dpDraw.DrawType)
             {
                 case DrawType.DrawFLV:
-                    byteActionType = 44;//prtFLVMediaStop;
+                    bytePacketType = (byte)PacketType.FLVMediaStop;
                     break;
 
                 case DrawType.DrawMP3:
-                    byteActionType = 84;//prtMP3MediaStop;
+                    bytePacketType = (byte)PacketType.MP3MediaStop;
                     break;
             }
             u32FrameNo = GetCurrentPlayMP3FrameNo();
             u32DrawNo = p_dpDraw.DrawNo;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
 
             CreateActionAndAddRow(piPacketItem);
         }
 
         public void onDrawMediaPositionInRecordMode(DrawParent p_dpDraw, int p_nPosition)
         {
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
 
             switch (p_dpDraw.DrawType)
             {
                 case DrawType.DrawFLV:
-                    byteActionType = 45;//prtFLVMediaPosition;
+                    bytePacketType = (byte)PacketType.FLVMediaPosition;
                     break;
 
                 case DrawType.DrawMP3:
-                    byteActionType = 85;//prtMP3MediaPosition;
+                    bytePacketType = (byte)PacketType.MP3MediaPosition;
                     break;
             }
             u32FrameNo = GetCurrentPlayMP3FrameNo();
             u32DrawNo = p_dpDraw.DrawNo;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
             piPacketItem.FloatParam1 = p_nPosition;
 
             CreateActionAndAddRow(piPacketItem);
@@ -889,11 +887,11 @@ namespace ixtalio
 
                 if (p_dpDraw.DrawType == DrawType.DrawSWF)
                 {
-                    byte byteActionType = 62;//prtSWFMouseDown;
+                    byte bytePacketType = (byte)PacketType.SWFMouseDown;
                     uint u32FrameNo = GetCurrentPlayMP3FrameNo();
                     uint u32DrawNo = p_dpDraw.DrawNo;
 
-                    PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                    PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                     piPacketItem.FloatParam1 = p_fX;
                     piPacketItem.FloatParam2 = p_fY;
 
@@ -2458,34 +2456,34 @@ namespace ixtalio
 
         private void AddPointerStickEnd()
         {
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
 
             PacketItem piPacketItem = null;
 
-            byteActionType = 123;   // prtPointerStickEnd;
+            bytePacketType = (byte)PacketType.PointerStickEnd;
             u32FrameNo = GetCurrentPlayMP3FrameNo();
             u32DrawNo = 0;
 
-            piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
 
             CreateActionAndAddRow(piPacketItem);
         }
 
         private void AddPointerStickStart()
         {
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
 
             PacketItem piPacketItem = null;
 
-            byteActionType = 121;   // prtPointerStickStart;
+            bytePacketType = (byte)PacketType.PointerStickStart;
             u32FrameNo = GetCurrentPlayMP3FrameNo();
             u32DrawNo = 0;
 
-            piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
 
             CreateActionAndAddRow(piPacketItem);
         }
@@ -2679,9 +2677,9 @@ namespace ixtalio
                     }
                     break;
 
-                // This value equals Keys.Menu combined with Keys.Alt, which is what an Alt key
-                // press reports. It opens the tool dialog.
-                case Keys.RButton|Keys.ShiftKey|Keys.Alt:// context menu
+                // An Alt key press reports Keys.Menu combined with Keys.Alt. It opens the tool
+                // dialog.
+                case Keys.Menu | Keys.Alt:
                     if (RecordingPlay)
                     {
                         ToolType ttOld = ToolBox.ToolType;
@@ -3077,7 +3075,7 @@ namespace ixtalio
                     dgcoCell.Value = ViewUtil.GetOXIcon(riResourceItem.Used);
                 }
 
-                byte byteActionType = 0;
+                byte bytePacketType = 0;
                 uint u32FrameNo = 0;
                 // The draw number is reset here and then taken from the new draw below.
                 u32DrawNo = 0;
@@ -3085,30 +3083,30 @@ namespace ixtalio
                 switch (dpNewDraw.DrawType)
                 {
                     case DrawType.DrawSWF:
-                        byteActionType = 61;// prtSWFUse;
+                        bytePacketType = (byte)PacketType.SWFUse;
                         break;
 
                     case DrawType.DrawFLV:
-                        byteActionType = 41;// prtFLVUse;
+                        bytePacketType = (byte)PacketType.FLVUse;
                         break;
 
                     case DrawType.DrawImage:
-                        byteActionType = 71;// prtImageUse;
+                        bytePacketType = (byte)PacketType.ImageUse;
                         break;
 
                     case DrawType.DrawMP3:
-                        byteActionType = 81;// prtMP3Use;
+                        bytePacketType = (byte)PacketType.MP3Use;
                         break;
 
                     case DrawType.DrawRichXML:
-                        byteActionType = 91;// prtXMLTextUse;
+                        bytePacketType = (byte)PacketType.XMLTextUse;
                         break;
                 }
 
                 u32FrameNo = GetCurrentPlayMP3FrameNo();
                 u32DrawNo = dpNewDraw.DrawNo;
 
-                PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+                PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
                 piPacketItem.ByteParam = dpNewDraw.ResourceNo;
                 piPacketItem.FloatParam1 = dpNewDraw.Bounds.X;
                 piPacketItem.FloatParam2 = dpNewDraw.Bounds.Y;
@@ -3127,7 +3125,7 @@ namespace ixtalio
                 return;
             }
 
-            byte byteActionType = 0;
+            byte bytePacketType = 0;
             uint u32FrameNo = 0;
             uint u32DrawNo = 0;
 
@@ -3138,39 +3136,39 @@ namespace ixtalio
             switch (dtType)
             {
                 case DrawType.DrawStrokes:
-                    byteActionType = 8;// prtStrokesRemove;
+                    bytePacketType = (byte)PacketType.StrokesRemove;
                     break;
 
                 case DrawType.DrawLine:
-                    byteActionType = 24;// prtLineRemove;
+                    bytePacketType = (byte)PacketType.LineRemove;
                     break;
 
                 case DrawType.DrawShape:
-                    byteActionType = 35;//prtShapeRemove;
+                    bytePacketType = (byte)PacketType.ShapeRemove;
                     break;
 
                 case DrawType.DrawFLV:
-                    byteActionType = 48;//prtFLVRemove;
+                    bytePacketType = (byte)PacketType.FLVRemove;
                     break;
 
                 case DrawType.DrawSWF:
-                    byteActionType = 65;//prtSWFRemove;
+                    bytePacketType = (byte)PacketType.SWFRemove;
                     break;
 
                 case DrawType.DrawImage:
-                    byteActionType = 74;//prtImageRemove;
+                    bytePacketType = (byte)PacketType.ImageRemove;
                     break;
 
                 case DrawType.DrawMP3:
-                    byteActionType = 87;// prtMP3Remove;
+                    bytePacketType = (byte)PacketType.MP3Remove;
                     break;
 
                 case DrawType.DrawRichXML:
-                    byteActionType = 93;// prtXMLTextRemove;
+                    bytePacketType = (byte)PacketType.XMLTextRemove;
                     break;
 
                 case DrawType.DrawPopBlinker:
-                    byteActionType = 103;// prtPopBlinkerRemove;
+                    bytePacketType = (byte)PacketType.PopBlinkerRemove;
                     break;
             }
 
@@ -3179,7 +3177,7 @@ namespace ixtalio
 
             // The removal is logged while the drawing still exists, since its number and resource
             // are read from it.
-            piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
 
             // Only resource-backed drawings carry their resource number, so that the resource can
             // be freed again.
@@ -3246,11 +3244,11 @@ namespace ixtalio
                 return;
             }
 
-            byte byteActionType = 111;// prtPageViewPortChange;
+            byte bytePacketType = (byte)PacketType.PageViewPortChange;
             uint u32FrameNo = GetCurrentPlayMP3FrameNo();
             uint u32DrawNo = 0;
 
-            PacketItem piPacketItem = CurrentPageItem.CreatePacket(byteActionType, u32FrameNo, u32DrawNo);
+            PacketItem piPacketItem = CurrentPageItem.CreatePacket(bytePacketType, u32FrameNo, u32DrawNo);
             piPacketItem.FloatParam1 = CurrentScrollTabPage.VerticalScroll.Value;
             piPacketItem.FloatParam2 = CurrentScrollTabPage.HorizontalScroll.Value;
 
