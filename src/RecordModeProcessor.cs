@@ -724,7 +724,7 @@ namespace ixtalio
                     //  모드 전환 관련 처리
                     ChangeToolPropertyUIStateInRecordMode();
                     break;
-                case Keys.RButton | Keys.ShiftKey | Keys.Alt:               //  오른쪽 마우스 클릭 + 알트 + 쉬프트 키를 동시에 누르는 경우
+                case Keys.Menu | Keys.Alt:               //  알트 키를 누르는 경우
                     ToolType    _toolTypePrev   = ToolBox.ToolType;
                     this.ToolBox.SavePrevTool();
                     this.ToolBox.ShowDialog(m_mfMainForm);
