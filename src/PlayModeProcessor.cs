@@ -663,7 +663,7 @@ namespace ixtalio
                 piPacketItem.FloatParam4 = p_fHeight;
                 // The resource number is carried so that bounds changes on media drawings refer to
                 // their resource. Strokes and shapes carry 0.
-                piPacketItem.ByteParam = (byte)p_dpDraw.ResourceNo;
+                piPacketItem.ByteParam = p_dpDraw.ResourceNo;
 
                 CreateActionAndAddRow(piPacketItem);
             }
@@ -848,7 +848,7 @@ namespace ixtalio
             CreateActionAndAddRow(piPacketItem);
         }
 
-        public void onDrawMediaPositionInRecordMode(DrawParent p_dpDraw, int p_nPosition)
+        public void onDrawMediaPositionInPlayMode(DrawParent p_dpDraw, int p_nPosition)
         {
             byte bytePacketType = 0;
             uint u32FrameNo = 0;
@@ -1038,8 +1038,7 @@ namespace ixtalio
             // gives 100.47, which rounds to 100. The same divisor appears in ClickWaveForm and
             // must stay in step with ValueUtil.ConvertMP3FramesToMilliseconds, or seeking and
             // reading the position will drift apart.
-            uint u32Ret = (uint)(Math.Round(fPos * 1000 / 36.0));
-            return u32Ret;
+            return (uint)(Math.Round(fPos * 1000 / 36.0));
         }
 
         public uint TimerTick()
@@ -1078,7 +1077,7 @@ namespace ixtalio
             PacketItem piPacketData = null;
 
             int nVPos = 0, nHPos = 0;
-            bool boolStickType = false;
+            bool boolStickVisible = false;
             Point ptPoint = new Point();
 
             // Replays every packet from frame 0 up to and including the target frame, without
@@ -1112,7 +1111,7 @@ namespace ixtalio
                                     break;
 
                                 case PacketType.PointerStickStart:
-                                    boolStickType = true;
+                                    boolStickVisible = true;
                                     break;
 
                                 case PacketType.PointerStickPoint:
@@ -1121,7 +1120,7 @@ namespace ixtalio
                                     break;
 
                                 case PacketType.PointerStickEnd:
-                                    boolStickType = false;
+                                    boolStickVisible = false;
                                     break;
                             }
                         }
@@ -1141,7 +1140,7 @@ namespace ixtalio
 
             // The pointer stick is visible only if a PointerStickStart was reached with no
             // PointerStickEnd after it. It is then placed at the last recorded point.
-            if (boolStickType)
+            if (boolStickVisible)
             {
                 ScrollTabPageToCenterPoint(ptPoint);
 
@@ -1230,8 +1229,7 @@ namespace ixtalio
         {
             if (m_u32CurrentPlayMP3FrameNo > 0)
             {
-                uint u32NewMP3FrameNo = m_u32CurrentPlayMP3FrameNo - 1;
-                GotoMP3FrameNo(u32NewMP3FrameNo);
+                GotoMP3FrameNo(m_u32CurrentPlayMP3FrameNo - 1);
             }
         }
 
@@ -1240,8 +1238,7 @@ namespace ixtalio
             // Stepping right may reach TotalFrames but never go past it.
             if (m_u32CurrentPlayMP3FrameNo < CurrentPageItem.TotalFrames)
             {
-                uint u32NewMP3FrameNo = m_u32CurrentPlayMP3FrameNo + 1;
-                GotoMP3FrameNo(u32NewMP3FrameNo);
+                GotoMP3FrameNo(m_u32CurrentPlayMP3FrameNo + 1);
             }
         }
 
@@ -1249,8 +1246,7 @@ namespace ixtalio
         {
             if (m_u32CurrentPlayMP3FrameNo > 0)
             {
-                uint u32NewMP3FrameNo = 0;
-                GotoMP3FrameNo(u32NewMP3FrameNo);
+                GotoMP3FrameNo(0);
             }
         }
 
@@ -1258,8 +1254,7 @@ namespace ixtalio
         {
             if (m_u32CurrentPlayMP3FrameNo < CurrentPageItem.TotalFrames)
             {
-                uint u32NewMP3FrameNo = CurrentPageItem.TotalFrames;
-                GotoMP3FrameNo(u32NewMP3FrameNo);
+                GotoMP3FrameNo(CurrentPageItem.TotalFrames);
             }
         }
 
@@ -1344,11 +1339,11 @@ namespace ixtalio
 
             SetTimeLineScrollBarValue(p_DrawMP3FrameNo);
 
-            uint u32DisplayFramesByPela = ValueUtil.ConvertDisplayWidthToWaveFormFrames(WaveFormPictureBox.Width);
+            uint u32DisplayPageWaveFormFrames = ValueUtil.ConvertDisplayWidthToWaveFormFrames(WaveFormPictureBox.Width);
 
             uint u32DisplayCenterWaveFormFrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(p_DrawMP3FrameNo);
-            uint u32DisplayStartWaveFormFrameNo = (u32DisplayCenterWaveFormFrameNo / u32DisplayFramesByPela) * u32DisplayFramesByPela;
-            uint u32DisplayEndWaveFormFrameNo = u32DisplayStartWaveFormFrameNo + u32DisplayFramesByPela;
+            uint u32DisplayStartWaveFormFrameNo = (u32DisplayCenterWaveFormFrameNo / u32DisplayPageWaveFormFrames) * u32DisplayPageWaveFormFrames;
+            uint u32DisplayEndWaveFormFrameNo = u32DisplayStartWaveFormFrameNo + u32DisplayPageWaveFormFrames;
 
             uint u32EndWaveFormFrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(u32TotalMP3Frames);
             
@@ -1438,38 +1433,38 @@ namespace ixtalio
 
             if (eSelectionType != SelectionType.None)
             {
-                uint u32CurrStartMP3Frame = uint.MaxValue;
-                uint u32CurrEndMP3Frame = uint.MaxValue;
+                uint u32SelectStartWaveFormFrameNo = uint.MaxValue;
+                uint u32SelectEndWaveFormFrameNo = uint.MaxValue;
 
 
                 if (eSelectionType == SelectionType.SelectionCompleted)
                 {
-                    u32CurrStartMP3Frame = ValueUtil.ConvertMP3FramesToWaveFormFrames(m_u32OuterSelectionStartMP3FrameNo);
-                    u32CurrEndMP3Frame = ValueUtil.ConvertMP3FramesToWaveFormFrames(m_u32OuterSelectionEndMP3FrameNo);
+                    u32SelectStartWaveFormFrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(m_u32OuterSelectionStartMP3FrameNo);
+                    u32SelectEndWaveFormFrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(m_u32OuterSelectionEndMP3FrameNo);
                 }
                 else
                 {
-                    u32CurrStartMP3Frame = ValueUtil.ConvertMP3FramesToWaveFormFrames(m_u32OuterSelectionStartMP3FrameNo);
+                    u32SelectStartWaveFormFrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(m_u32OuterSelectionStartMP3FrameNo);
                 }
 
                 // The selection is drawn if its start or end falls on this page, or if it spans
                 // the whole page. While only the start is set, the end stays uint.MaxValue, so
                 // only the start test can succeed.
-                if ((u32CurrStartMP3Frame >= u32DisplayStartWaveFormFrameNo && u32CurrStartMP3Frame <= u32DisplayEndWaveFormFrameNo)
-                    || (u32CurrEndMP3Frame >= u32DisplayStartWaveFormFrameNo && u32CurrEndMP3Frame <= u32DisplayEndWaveFormFrameNo)
-                    || (u32CurrStartMP3Frame < u32DisplayStartWaveFormFrameNo && u32CurrEndMP3Frame > u32DisplayEndWaveFormFrameNo))
+                if ((u32SelectStartWaveFormFrameNo >= u32DisplayStartWaveFormFrameNo && u32SelectStartWaveFormFrameNo <= u32DisplayEndWaveFormFrameNo)
+                    || (u32SelectEndWaveFormFrameNo >= u32DisplayStartWaveFormFrameNo && u32SelectEndWaveFormFrameNo <= u32DisplayEndWaveFormFrameNo)
+                    || (u32SelectStartWaveFormFrameNo < u32DisplayStartWaveFormFrameNo && u32SelectEndWaveFormFrameNo > u32DisplayEndWaveFormFrameNo))
                 {
                     int nSelectStart = 0;
                     int nSelectEnd = 0;
 
-                    bool boolSS = false, boolSE = false;
+                    bool boolDrawSelectStartLine = false, boolDrawSelectEndLine = false;
 
                     // An edge that is off this page is clamped to the page border (0 or
                     // nShowWidth), and no edge line is drawn for it.
-                    if (u32CurrStartMP3Frame >= u32DisplayStartWaveFormFrameNo && u32CurrStartMP3Frame <= u32DisplayEndWaveFormFrameNo)
+                    if (u32SelectStartWaveFormFrameNo >= u32DisplayStartWaveFormFrameNo && u32SelectStartWaveFormFrameNo <= u32DisplayEndWaveFormFrameNo)
                     {
-                        nSelectStart = ValueUtil.ConvertWaveFormFramesToDisplayWidth(u32CurrStartMP3Frame - u32DisplayStartWaveFormFrameNo);
-                        boolSS = true;
+                        nSelectStart = ValueUtil.ConvertWaveFormFramesToDisplayWidth(u32SelectStartWaveFormFrameNo - u32DisplayStartWaveFormFrameNo);
+                        boolDrawSelectStartLine = true;
                     }
                     else
                     {
@@ -1480,10 +1475,10 @@ namespace ixtalio
                     // selection. A started selection shows just its start line.
                     if (eSelectionType == SelectionType.SelectionCompleted)
                     {
-                        if (u32CurrEndMP3Frame >= u32DisplayStartWaveFormFrameNo && u32CurrEndMP3Frame <= u32DisplayEndWaveFormFrameNo)
+                        if (u32SelectEndWaveFormFrameNo >= u32DisplayStartWaveFormFrameNo && u32SelectEndWaveFormFrameNo <= u32DisplayEndWaveFormFrameNo)
                         {
-                            nSelectEnd = ValueUtil.ConvertWaveFormFramesToDisplayWidth(u32CurrEndMP3Frame - u32DisplayStartWaveFormFrameNo);
-                            boolSE = true;
+                            nSelectEnd = ValueUtil.ConvertWaveFormFramesToDisplayWidth(u32SelectEndWaveFormFrameNo - u32DisplayStartWaveFormFrameNo);
+                            boolDrawSelectEndLine = true;
                         }
                         else
                         {
@@ -1496,12 +1491,12 @@ namespace ixtalio
                     }
 
                     Pen penOuterSelectionLine = new Pen(Color.Yellow);
-                    if (boolSS)
+                    if (boolDrawSelectStartLine)
                     {
                         g.DrawLine(penOuterSelectionLine, nSelectStart, 0, nSelectStart, WaveFormPictureBox.Height);
                     }
 
-                    if (boolSE)
+                    if (boolDrawSelectEndLine)
                     {
                         g.DrawLine(penOuterSelectionLine, nSelectEnd, 0, nSelectEnd, WaveFormPictureBox.Height);
                     }
@@ -1511,13 +1506,13 @@ namespace ixtalio
 
             Pen penCurrentPositionLine;
 
-            uint u32CurrentMP3Frame = ValueUtil.ConvertMP3FramesToWaveFormFrames(p_DrawMP3FrameNo);
+            uint u32CurrentWaveFormFrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(p_DrawMP3FrameNo);
 
             // The red cursor is drawn only when the position lies on the shown page. At the last
             // frame it can sit exactly on the page end.
-            if (u32CurrentMP3Frame >= u32DisplayStartWaveFormFrameNo && u32CurrentMP3Frame <= u32DisplayEndWaveFormFrameNo)
+            if (u32CurrentWaveFormFrameNo >= u32DisplayStartWaveFormFrameNo && u32CurrentWaveFormFrameNo <= u32DisplayEndWaveFormFrameNo)
             {
-                int nCurrPos = ValueUtil.ConvertWaveFormFramesToDisplayWidth(u32CurrentMP3Frame - u32DisplayStartWaveFormFrameNo);
+                int nCurrPos = ValueUtil.ConvertWaveFormFramesToDisplayWidth(u32CurrentWaveFormFrameNo - u32DisplayStartWaveFormFrameNo);
 
                 penCurrentPositionLine = new Pen(Color.Red);
                 g.DrawLine(penCurrentPositionLine, nCurrPos, 0, nCurrPos, WaveFormPictureBox.Height);
@@ -1541,12 +1536,12 @@ namespace ixtalio
 
             penCaptionOutlinePen.LineJoin = LineJoin.Round;
 
-            GraphicsPath gpMaskedPagePath = new GraphicsPath();
-            GraphicsPath gpWidePagePath = null;
+            GraphicsPath gpCaptionPath = new GraphicsPath();
+            GraphicsPath gpCaptionOutlinePath = null;
 
             g.SmoothingMode = SmoothingMode.AntiAlias;
             
-            gpMaskedPagePath.AddString(strCaption,
+            gpCaptionPath.AddString(strCaption,
                                        new FontFamily("굴림체"),
                                        (int)FontStyle.Bold,
                                        12.0f,
@@ -1556,20 +1551,20 @@ namespace ixtalio
             // The text is drawn twice. First comes a path widened by a 5 px pen, filled in
             // translucent blue-violet as an outline. Then a path widened by 1.2 px is filled in
             // white on top of it.
-            gpWidePagePath = (GraphicsPath)gpMaskedPagePath.Clone();
+            gpCaptionOutlinePath = (GraphicsPath)gpCaptionPath.Clone();
             penCaptionOutlinePen.Width = 5;          // 굵게 표시!
-            gpWidePagePath.Widen(penCaptionOutlinePen);
+            gpCaptionOutlinePath.Widen(penCaptionOutlinePen);
 
             penCaptionOutlinePen.Width = 1.2f;
-            gpMaskedPagePath.Widen(penCaptionOutlinePen);
+            gpCaptionPath.Widen(penCaptionOutlinePen);
 
             brushCaptionTextBrush.Color = Color.FromArgb(224, Color.BlueViolet);
-            g.FillPath(brushCaptionTextBrush, gpWidePagePath);
+            g.FillPath(brushCaptionTextBrush, gpCaptionOutlinePath);
             brushCaptionTextBrush.Color = Color.White;
-            g.FillPath(brushCaptionTextBrush, gpMaskedPagePath);
+            g.FillPath(brushCaptionTextBrush, gpCaptionPath);
 
-            gpMaskedPagePath.Dispose();
-            gpWidePagePath.Dispose();
+            gpCaptionPath.Dispose();
+            gpCaptionOutlinePath.Dispose();
             penCaptionOutlinePen.Dispose();
             brushCaptionTextBrush.Dispose();
 
@@ -1588,13 +1583,13 @@ namespace ixtalio
         /// </summary>
         public DataGridViewRow FindActionRow(uint p_u32FrameNo, uint p_u32DrawNo)
         {
-            ActionItem piPacketItem = null;
+            ActionItem aiActionItem = null;
 
             foreach (DataGridViewRow dgrowItem in ActionListDataGridView.Rows)
             {
-                piPacketItem = (ActionItem)dgrowItem.Tag;
-                if (piPacketItem.FrameNo == p_u32FrameNo
-                    && piPacketItem.DrawNo == p_u32DrawNo)
+                aiActionItem = (ActionItem)dgrowItem.Tag;
+                if (aiActionItem.FrameNo == p_u32FrameNo
+                    && aiActionItem.DrawNo == p_u32DrawNo)
                 {
                     return dgrowItem;
                 }
@@ -1609,14 +1604,14 @@ namespace ixtalio
         public void ClearMarkingActionRow()
         {
             Icon icoOldIcon = null;
-            ActionItem piPacketItem = null;
+            ActionItem aiActionItem = null;
             DataGridViewCell dgcoCell = null;
 
             foreach (DataGridViewRow dgrowItem in ActionListDataGridView.Rows)
             {
-                piPacketItem = (ActionItem)dgrowItem.Tag;
+                aiActionItem = (ActionItem)dgrowItem.Tag;
                 dgcoCell = dgrowItem.Cells[0];
-                icoOldIcon = ViewUtil.GetActionTypeIcon((ActionType)piPacketItem.ActionType);
+                icoOldIcon = ViewUtil.GetActionTypeIcon((ActionType)aiActionItem.ActionType);
 
                 if (dgcoCell.Value != icoOldIcon)
                 {
@@ -1627,10 +1622,10 @@ namespace ixtalio
 
         public void SetMarkingActionRow(DataGridViewRow p_dgvRow)
         {
-            ActionItem piPacketItem = null;
+            ActionItem aiActionItem = null;
             DataGridViewCell dgcoCell = null;
 
-            piPacketItem = (ActionItem)p_dgvRow.Tag;
+            aiActionItem = (ActionItem)p_dgvRow.Tag;
             dgcoCell = p_dgvRow.Cells[0];
 
             dgcoCell.Value = Properties.Resources.스피커;
@@ -2939,7 +2934,7 @@ namespace ixtalio
                 case ToolType.PenTool:
                     CurrentInkPanel.PenColorIndex = ToolBox.DrawProperty.PenColorIndex;
                     CurrentInkPanel.PenTransparency = (byte)(255 - ToolBox.DrawProperty.PenAlpha);
-                    CurrentInkPanel.PenThickness = (LineThickness)ToolBox.DrawProperty.PenThickness;
+                    CurrentInkPanel.PenThickness = ToolBox.DrawProperty.PenThickness;
                     CurrentInkPanel.InkMode = true;
 
                     CurrentInkPanel.Cursor = CursorUtil.GetPenToolCursor(ToolBox.DrawProperty.PenColor,
@@ -3021,7 +3016,7 @@ namespace ixtalio
                         dpNewDraw.DrawMediaPlay += new eventDrawMediaPlay(onDrawMediaPlayInPlayMode);
                         dpNewDraw.DrawMediaPause += new eventDrawMediaPause(onDrawMediaPauseInPlayMode);
                         dpNewDraw.DrawMediaStop += new eventDrawMediaStop(onDrawMediaStopInPlayMode);
-                        dpNewDraw.DrawMediaPosition += new eventDrawMediaPosition(onDrawMediaPositionInRecordMode);
+                        dpNewDraw.DrawMediaPosition += new eventDrawMediaPosition(onDrawMediaPositionInPlayMode);
                         dpNewDraw.ResourceNo = riResourceItem.ResourceNo;
                         dpNewDraw.Bounds = riResourceItem.Bounds;
                         break;
@@ -3046,7 +3041,7 @@ namespace ixtalio
                         dpNewDraw.DrawMediaPlay += new eventDrawMediaPlay(onDrawMediaPlayInPlayMode);
                         dpNewDraw.DrawMediaPause += new eventDrawMediaPause(onDrawMediaPauseInPlayMode);
                         dpNewDraw.DrawMediaStop += new eventDrawMediaStop(onDrawMediaStopInPlayMode);
-                        dpNewDraw.DrawMediaPosition += new eventDrawMediaPosition(onDrawMediaPositionInRecordMode);
+                        dpNewDraw.DrawMediaPosition += new eventDrawMediaPosition(onDrawMediaPositionInPlayMode);
                         dpNewDraw.ResourceNo = riResourceItem.ResourceNo;
                         dpNewDraw.Bounds = riResourceItem.Bounds;
                         break;
@@ -3131,9 +3126,7 @@ namespace ixtalio
 
             PacketItem piPacketItem;
 
-            DrawType dtType = dpSelectedDraw.DrawType;
-
-            switch (dtType)
+            switch (dpSelectedDraw.DrawType)
             {
                 case DrawType.DrawStrokes:
                     bytePacketType = (byte)PacketType.StrokesRemove;
@@ -3570,9 +3563,7 @@ namespace ixtalio
                     break;
             }
 
-            byte byteActionType = (byte)atActionType;
-
-            ActionItem aiActionItem = CurrentPageItem.CreateAction(byteActionType, u32FrameNo, u32DrawNo);
+            ActionItem aiActionItem = CurrentPageItem.CreateAction((byte)atActionType, u32FrameNo, u32DrawNo);
 
             AddActionRow(aiActionItem);
 
