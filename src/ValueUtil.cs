@@ -55,24 +55,20 @@ namespace ixtalio
         public static float Merge2Bytes(byte p_byteByte1, byte p_byteByte2)
         {
             // Packs two values as thousands plus remainder. Example: 3 and 250 -> 3250.
-            float byte1 = p_byteByte1 * 1000;
-            float fValue = byte1 + p_byteByte2;
-            return fValue;
+            return p_byteByte1 * 1000 + p_byteByte2;
         }
 
         public static byte SplitHighByte(float p_fValue)
         {
             
             // Truncates toward zero. Example: 3250 -> 3.
-            byte byteHigh = (byte)(p_fValue / 1000);
-            return byteHigh;
+            return (byte)(p_fValue / 1000);
         }
 
         public static byte SplitLowByte(float p_fValue)
         {
             int ftoi = (int)p_fValue;
-            byte byteLow = (byte)(ftoi % 1000);
-            return byteLow;
+            return (byte)(ftoi % 1000);
         }
         //소수점 반올림
         public static int RoundToInt(float value)

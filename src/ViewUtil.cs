@@ -172,9 +172,9 @@ namespace ixtalio {
 			// shifted down.
 			UInt32 pos = (UInt32)lParam;
 
-			// The low 16 bits hold x and the high 16 bits hold y; ME_RIGHTUP is 0x10, so the shift
-			// is 16 bits. Example: 0x00C80064 gives (100, 200). Both parts come out in 0..65535.
-			return new Point((Int32)pos & 0xFFFF, (Int32)((pos & 0xFFFF0000) >> ViewUtil.ME_RIGHTUP));
+			// The low 16 bits hold x and the high 16 bits hold y. Example: 0x00C80064 gives
+			// (100, 200). Both parts come out in 0..65535.
+			return new Point((Int32)pos & 0xFFFF, (Int32)((pos & 0xFFFF0000) >> 16));
 		}
 
 		/// <summary>
@@ -648,8 +648,7 @@ namespace ixtalio {
 		public static Point ConvertControlPoint(Control p_ctrlSourc, Point p_ptPoint, Control p_ctlDest) {
 			// Going through screen coordinates works for any two controls, even ones with
 			// different parents.
-			Point ptWorkFrom = p_ctrlSourc.PointToScreen(p_ptPoint);
-			return p_ctlDest.PointToClient(ptWorkFrom);			
+			return p_ctlDest.PointToClient(p_ctrlSourc.PointToScreen(p_ptPoint));
 		}
 
 		/// <summary>
