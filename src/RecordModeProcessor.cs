@@ -254,8 +254,7 @@ namespace ixtalio
             if( m_dspgainRecordGain != null ) {
                 // The trackbar value is in tenths of a dB. For example, a value of 60 gives a gain
                 // of 6.0 dB, and 0 gives no gain. The constructor resets the trackbar to 0.
-                double      _dbVolume   = m_mfMainForm.RecordVolumeTrackBar.Value / 10f;
-                m_dspgainRecordGain.Gain_dBV    = _dbVolume;
+                m_dspgainRecordGain.Gain_dBV    = m_mfMainForm.RecordVolumeTrackBar.Value / 10f;
             }
         }
 
@@ -364,23 +363,23 @@ namespace ixtalio
             Pen             _path_pen               = new Pen( Color.BlueViolet );
             _path_pen.LineJoin          = LineJoin.Round;
             GraphicsPath    _path                   = new GraphicsPath();
-            GraphicsPath    _path2                  = null;
+            GraphicsPath    _pathOutline                  = null;
             _graphics.SmoothingMode = SmoothingMode.AntiAlias;
             _path.AddString( _strFrameMessage, new FontFamily("굴림체"), 1, 12f, new Point(20, 40), StringFormat.GenericTypographic );
             // The text is drawn with an outline. A copy of the path is widened with a 5 px pen and
             // filled in violet first. Then the glyph path, widened with a 1.2 px pen, is filled in
             // white on top of it. If the two fills are swapped, the outline covers the text.
-            _path2      = (GraphicsPath) _path.Clone();
+            _pathOutline      = (GraphicsPath) _path.Clone();
             _path_pen.Width             = 5;
-            _path2.Widen( _path_pen );    //  바깥 Path는 안쪽 폰트의 색만큼
+            _pathOutline.Widen( _path_pen );    //  바깥 Path는 안쪽 폰트의 색만큼
             _path_pen.Width             = 1.2f;
             _path.Widen( _path_pen );
             _brush.Color                = Color.FromArgb( 224, Color.BlueViolet );
-            _graphics.FillPath( _brush, _path2 );
+            _graphics.FillPath( _brush, _pathOutline );
             _brush.Color                = Color.White;
             _graphics.FillPath( _brush, _path );
             _path.Dispose();
-            _path2.Dispose();
+            _pathOutline.Dispose();
             _path_pen.Dispose();
             _brush.Dispose();
             //  그리기 끝
@@ -402,10 +401,9 @@ namespace ixtalio
                 m_mfMainForm.SpectrumPictureBox.BackgroundImage.Dispose();
                 m_mfMainForm.SpectrumPictureBox.BackgroundImage = null;
             }
-            BASSActive _activeChannel = Bass.BASS_ChannelIsActive( m_channelRecord );
             // Channel 0, used after FreeAudio, reports as stopped, so nothing is drawn between
             // recordings.
-            if( _activeChannel != BASSActive.BASS_ACTIVE_STOPPED ) {
+            if( Bass.BASS_ChannelIsActive( m_channelRecord ) != BASSActive.BASS_ACTIVE_STOPPED ) {
                 m_mfMainForm.SpectrumPictureBox.BackgroundImage =
                     m_vsSpectrumDrawer.CreateSpectrumLinePeak( m_channelRecord, m_mfMainForm.SpectrumPictureBox.Width, m_mfMainForm.SpectrumPictureBox.Height, Color.Wheat, Color.Gold, Color.DarkOrange, Color.Black, 2, 1, 1, 10, true, false, false );
             }
@@ -633,15 +631,14 @@ namespace ixtalio
                         // scroll the page only when nothing is selected.
                         _draw.MoveOffset( -10, 0 );
                     } else {                //  도형 선택 없는 화면 스크롤
-                        Int32       _nVertValue     = CurrentScrollTabPage.HorizontalScroll.Value;
-                        Int32       _nVertMax       = CurrentScrollTabPage.HorizontalScroll.Maximum;
-                        Int32       _nVertChange    = CurrentScrollTabPage.HorizontalScroll.SmallChange;
+                        Int32       _nHorzValue     = CurrentScrollTabPage.HorizontalScroll.Value;
+                        Int32       _nHorzChange    = CurrentScrollTabPage.HorizontalScroll.SmallChange;
                         // Scrolling is clamped at 0 so the scroll value never goes below the
                         // minimum. Each step also records a viewport change action.
-                        if( _nVertValue - _nVertChange < 0 ) {
+                        if( _nHorzValue - _nHorzChange < 0 ) {
                             CurrentScrollTabPage.HorizontalScroll.Value = 0;
                         } else {
-                            CurrentScrollTabPage.HorizontalScroll.Value = _nVertValue - _nVertChange;
+                            CurrentScrollTabPage.HorizontalScroll.Value = _nHorzValue - _nHorzChange;
                         }
                         onTabPageScrollInRecordMode();
                     }
@@ -651,15 +648,15 @@ namespace ixtalio
                     if( _draw != null ) {   //  도형 선택할 때
                         _draw.MoveOffset( 10, 0 );
                     } else {                //  도형 선택 없는 화면 스크롤
-                        Int32       _nVertValue     = CurrentScrollTabPage.HorizontalScroll.Value;
-                        Int32       _nVertMax       = CurrentScrollTabPage.HorizontalScroll.Maximum;
-                        Int32       _nVertChange    = CurrentScrollTabPage.HorizontalScroll.SmallChange;
+                        Int32       _nHorzValue     = CurrentScrollTabPage.HorizontalScroll.Value;
+                        Int32       _nHorzMax       = CurrentScrollTabPage.HorizontalScroll.Maximum;
+                        Int32       _nHorzChange    = CurrentScrollTabPage.HorizontalScroll.SmallChange;
                         // Scrolling is clamped at Maximum, so one step past the end stops exactly
                         // at the limit.
-                        if( _nVertValue + _nVertChange > _nVertMax ) {
-                            CurrentScrollTabPage.HorizontalScroll.Value = _nVertMax;
+                        if( _nHorzValue + _nHorzChange > _nHorzMax ) {
+                            CurrentScrollTabPage.HorizontalScroll.Value = _nHorzMax;
                         } else {
-                            CurrentScrollTabPage.HorizontalScroll.Value = _nVertValue + _nVertChange;
+                            CurrentScrollTabPage.HorizontalScroll.Value = _nHorzValue + _nHorzChange;
                         }
                         onTabPageScrollInRecordMode();
                     }
@@ -670,7 +667,6 @@ namespace ixtalio
                         _draw.MoveOffset( 0, -10 );
                     } else {                //  도형 선택 없는 화면 스크롤
                         Int32       _nVertValue     = CurrentScrollTabPage.VerticalScroll.Value;
-                        Int32       _nVertMax       = CurrentScrollTabPage.VerticalScroll.Maximum;
                         Int32       _nVertChange    = CurrentScrollTabPage.VerticalScroll.SmallChange;
                         if( _nVertValue - _nVertChange < 0 ) {
                             CurrentScrollTabPage.VerticalScroll.Value = 0;
@@ -696,7 +692,7 @@ namespace ixtalio
                         onTabPageScrollInRecordMode();
                     }
                     break;
-                    //  엔터(녹음 중지), 컨트롤(셀렉터 툴 온오프), 알트쉬프트라이트마우스(설정창)
+                    //  엔터(녹음 중지), 컨트롤(셀렉터 툴 온오프), 알트(설정창)
                 case Keys.Return:
                     //  레이저 포인터인 경우
                     if( ToolBox.ToolType == ToolType.PointerStickTool ) {
@@ -838,42 +834,42 @@ namespace ixtalio
             if( _draw == null ) {
                 return;
             }
-            Byte        _u8ActionType   = 0;
+            Byte        _u8PacketType   = 0;
             UInt32      _u32FrameNo     = 0;
             UInt32      _u32DrawNo      = 0;
             PacketItem  _pktItem        = null;
             switch( _draw.DrawType ) {
                 case DrawType.DrawStrokes:
-                    _u8ActionType       = (Byte) PacketType.StrokesRemove;
+                    _u8PacketType       = (Byte) PacketType.StrokesRemove;
                     break;
                 case DrawType.DrawLine:
-                    _u8ActionType       = (Byte) PacketType.LineRemove;
+                    _u8PacketType       = (Byte) PacketType.LineRemove;
                     break;
                 case DrawType.DrawShape:
-                    _u8ActionType       = (Byte) PacketType.ShapeRemove;
+                    _u8PacketType       = (Byte) PacketType.ShapeRemove;
                     break;
                 case DrawType.DrawFLV:
-                    _u8ActionType       = (Byte) PacketType.FLVRemove;
+                    _u8PacketType       = (Byte) PacketType.FLVRemove;
                     break;
                 case DrawType.DrawSWF:
-                    _u8ActionType       = (Byte) PacketType.SWFRemove;
+                    _u8PacketType       = (Byte) PacketType.SWFRemove;
                     break;
                 case DrawType.DrawImage:
-                    _u8ActionType       = (Byte) PacketType.ImageRemove;
+                    _u8PacketType       = (Byte) PacketType.ImageRemove;
                     break;
                 case DrawType.DrawMP3:
-                    _u8ActionType       = (Byte) PacketType.MP3Remove;
+                    _u8PacketType       = (Byte) PacketType.MP3Remove;
                     break;
                 case DrawType.DrawRichXML:
-                    _u8ActionType       = (Byte) PacketType.XMLTextRemove;
+                    _u8PacketType       = (Byte) PacketType.XMLTextRemove;
                     break;
                 case DrawType.DrawPopBlinker:
-                    _u8ActionType       = (Byte) PacketType.PopBlinkerRemove;
+                    _u8PacketType       = (Byte) PacketType.PopBlinkerRemove;
                     break;
             }
             _u32FrameNo     = GetCurrentMP3FrameNoInRecordMode();
             _u32DrawNo      = _draw.DrawNo;
-            _pktItem        = CurrentPageItem.CreatePacket( _u8ActionType, _u32FrameNo, _u32DrawNo );
+            _pktItem        = CurrentPageItem.CreatePacket( _u8PacketType, _u32FrameNo, _u32DrawNo );
             //  리소스의 경우 리소스 번호를 저장
             switch( _draw.DrawType ) {
                 case DrawType.DrawFLV:
@@ -916,14 +912,14 @@ namespace ixtalio
             // Nothing happens when the page has no next resource to use.
             ResourceItem    _resource   = CurrentPageItem.GetNextUseResourceItem();
             if( _resource != null ) {
-                String          _strMessage             = _resource.GetResourceFilePath();
+                String          _strResourceFilePath             = _resource.GetResourceFilePath();
                 DrawParent      _draw                   = null;      //  행동 중인 도형 객체
                 uint            _u32DrawNo              = 0;
                 //  리소스 타입에 따라서 객체 다시 생성
                 switch( _resource.ResourceType ) {
                     case ResourceType.SwfFlash:
                         _u32DrawNo    = GetNextDrawNo();
-                        _draw   = new DrawSWF( CurrentInkPanel, _u32DrawNo, _strMessage );
+                        _draw   = new DrawSWF( CurrentInkPanel, _u32DrawNo, _strResourceFilePath );
                         _draw.DrawMove              += new eventDrawMove( onDrawMoveInRecordMode );
                         _draw.DrawBoundsChanged     += new eventDrawBoundsChanged( onDrawBoundsChangedInRecordMode );
                         _draw.DrawMouseDown         += new eventDrawMouseDown( onDrawMouseDownInRecordMode );
@@ -934,7 +930,7 @@ namespace ixtalio
                         break;
                     case ResourceType.FlvFlash:
                         _u32DrawNo    = GetNextDrawNo();
-                        _draw   = new DrawFLV( CurrentInkPanel, _u32DrawNo, _strMessage );
+                        _draw   = new DrawFLV( CurrentInkPanel, _u32DrawNo, _strResourceFilePath );
                         _draw.DrawMove              += new eventDrawMove( onDrawMoveInRecordMode );
                         _draw.DrawBoundsChanged     += new eventDrawBoundsChanged( onDrawBoundsChangedInRecordMode );
                         _draw.DrawMouseDown         += new eventDrawMouseDown( onDrawMouseDownInRecordMode );
@@ -949,7 +945,7 @@ namespace ixtalio
                     case ResourceType.JpgImage:
                     case ResourceType.PngImage:
                         _u32DrawNo    = GetNextDrawNo();
-                        _draw   = new DrawImage( CurrentInkPanel, _u32DrawNo, _strMessage, 90 );
+                        _draw   = new DrawImage( CurrentInkPanel, _u32DrawNo, _strResourceFilePath, 90 );
                         _draw.DrawMove              += new eventDrawMove( onDrawMoveInRecordMode );
                         _draw.DrawBoundsChanged     += new eventDrawBoundsChanged( onDrawBoundsChangedInRecordMode );
                         _draw.ResourceNo    = _resource.ResourceNo;
@@ -958,7 +954,7 @@ namespace ixtalio
                         break;
                     case ResourceType.MP3:
                         _u32DrawNo    = GetNextDrawNo();
-                        _draw   = new DrawMP3( CurrentInkPanel, _u32DrawNo, _resource.ResourceName, _strMessage );
+                        _draw   = new DrawMP3( CurrentInkPanel, _u32DrawNo, _resource.ResourceName, _strResourceFilePath );
                         _draw.DrawMove              += new eventDrawMove( onDrawMoveInRecordMode );
                         _draw.DrawMouseDown         += new eventDrawMouseDown( onDrawMouseDownInRecordMode );
                         _draw.DrawMediaPlay         += new eventDrawMediaPlay( onDrawMediaPlayInRecordMode );
@@ -970,7 +966,7 @@ namespace ixtalio
                         break;
                     case ResourceType.RichXML:
                         _u32DrawNo    = GetNextDrawNo();
-                        _draw   = new DrawRichXML( CurrentInkPanel, _u32DrawNo, _strMessage );
+                        _draw   = new DrawRichXML( CurrentInkPanel, _u32DrawNo, _strResourceFilePath );
                         _draw.DrawMove              += new eventDrawMove( onDrawMoveInRecordMode );
                         _draw.ResourceNo    = _resource.ResourceNo;
                         _draw.Bounds        = _resource.Bounds;
@@ -1219,7 +1215,7 @@ namespace ixtalio
             UInt32          _drawNo     = p_dpDraw.DrawNo;
             // Stroke start, point and end only create packets. No action row is added, so they do
             // not appear on the timeline list.
-            PacketItem      _pktItem    = CurrentPageItem.CreatePacket( _type, _frame, _drawNo );
+            CurrentPageItem.CreatePacket( _type, _frame, _drawNo );
         }
         //  획 그룹 중에서 획 점 추가할 때
         public void onDrawStrokesStrokePointInRecordMode( DrawParent p_dpDraw, float p_fX, float p_fY )
@@ -1237,7 +1233,7 @@ namespace ixtalio
             Byte            _type       = (Byte) PacketType.StrokesStrokeEnd;
             UInt32          _frame      = this.GetCurrentMP3FrameNoInRecordMode();
             UInt32          _drawNo     = p_dpDraw.DrawNo;
-            PacketItem      _pktItem    = CurrentPageItem.CreatePacket( _type, _frame, _drawNo );
+            CurrentPageItem.CreatePacket( _type, _frame, _drawNo );
             // Each finished stroke moves the group's end frame forward. With several strokes, the
             // last one to end decides the value.
             this.UpdateCurrentActionEndMP3Frame( _frame );
@@ -1437,8 +1433,7 @@ namespace ixtalio
             //  현재 위치를 초 단위로 변환
             Double   dTotalTime      = Bass.BASS_ChannelBytes2Seconds( m_channelRecord, nBytePos );
             //  MP3 한 프레임을 36밀리초로 계산
-            UInt32 u32Frame        = (UInt32)System.Math.Round( dTotalTime * 1000 / 36 );
-            return u32Frame;
+            return (UInt32)System.Math.Round( dTotalTime * 1000 / 36 );
         }
 
 
@@ -1539,10 +1534,9 @@ namespace ixtalio
                 case PacketType.PointerStickEnd:              _actionType = ActionType.PointerStickEnd;  break;
                 case PacketType.JumpPoint:              _actionType = ActionType.JumpPoint;  break;
             }
-            Byte        _byteActionType = (Byte) _actionType;
             // The action is created on the page and shown in the list in the same step, so the
             // rows always follow the order in which actions were created.
-            ActionItem  _actionItem   = CurrentPageItem.CreateAction( _byteActionType, _u32FrameNo, _u32DrawNo );
+            ActionItem  _actionItem   = CurrentPageItem.CreateAction( (Byte) _actionType, _u32FrameNo, _u32DrawNo );
             this.AddActionRow( _actionItem );
             return _actionItem;
         }
@@ -1611,8 +1605,7 @@ namespace ixtalio
             // The total frame count is recalculated after conversion, before it is read into the
             // scrollbar.
             CurrentPageItem.GetTotalFrames();
-            UInt32  _u32TotalFrames     = CurrentPageItem.TotalFrames;
-            m_mfMainForm.SetTimeLineRange( _u32TotalFrames );
+            m_mfMainForm.SetTimeLineRange( CurrentPageItem.TotalFrames );
             TimeLineHScrollBar.Value    = 0;
             // The arrow buttons move one frame.
             TimeLineHScrollBar.SmallChange  = 1;
