@@ -42,7 +42,7 @@ namespace ixtalio
             
             switch (m.Msg)
             {
-                case 0x0200:  // move
+                case ViewUtil.WM_MOUSEMOVE:
                     // Move and left-button messages reach the Flash control first and are then
                     // re-raised as now* events.
                     base.WndProc(ref m);
@@ -50,20 +50,20 @@ namespace ixtalio
                      e = new MouseEventArgs(MouseButtons.None, 1, p.X, p.Y, 0);
                     OnMouseMove(e);
                     return;
-                case 0x0201:  // left down 
+                case ViewUtil.WM_LBUTTONDOWN:
                     base.WndProc(ref m);
 
                     e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
                     OnMouseDown(e);
                     
                     return;
-                case 0x0202:  // left up
+                case ViewUtil.WM_LBUTTONUP:
                     base.WndProc(ref m);
 
                     e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
                     OnMouseUp(e);
                     return;
-                case 0x0203:  // left dbclick  
+                case ViewUtil.WM_LBUTTONDBLCLK:
                     base.WndProc(ref m);
 
                     e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
@@ -71,14 +71,14 @@ namespace ixtalio
                     // A double click breaks out of the switch instead of returning, but nothing
                     // follows the switch, so the result is the same.
                     break;
-                case 0x0204:  // right down
+                case ViewUtil.WM_RBUTTONDOWN:
                     // Right-button down and up never reach base.WndProc. Flash never sees them,
                     // which keeps its own context menu from appearing, and only the now* events
                     // fire.
                     e = new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0);
                     OnMouseDown(e);
                     return;
-                case 0x0205:  // right up
+                case ViewUtil.WM_RBUTTONUP:
                     e = new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0);
                     OnMouseUp(e);
                     return;
