@@ -67,9 +67,8 @@ namespace ixtalio
             this.m_enumMouseAction = MouseActionType.None;
 
             // 밴드박스 테두리 도트 설정..
-            float[] faPatternArray = { 4.0f, 4.0f };
             // 벽박스 보더 대쉬 패턴 설정...
-            m_penBandBoxBorder.DashPattern = faPatternArray;
+            m_penBandBoxBorder.DashPattern = new float[] { 4.0f, 4.0f };
         }
 
         /// <summary>
@@ -662,23 +661,19 @@ namespace ixtalio
                 // jump.
                 case MouseActionType.SizeLeftTop:
                     ptPoint = ViewUtil.PointFToPoint(new PointF(m_rtLeftTopBox.Left + HALFBIGBOXSIZE, m_rtLeftTopBox.Top + HALFBIGBOXSIZE));
-                    Point _ptLeftTop = this.PointToScreen(ptPoint);
-                    Cursor.Position = _ptLeftTop;
+                    Cursor.Position = this.PointToScreen(ptPoint);
                     break;
                 case MouseActionType.SizeRightTop:
                     ptPoint = ViewUtil.PointFToPoint(new PointF(m_rtRightTopBox.Right - HALFBIGBOXSIZE, m_rtRightTopBox.Top + HALFBIGBOXSIZE));
-                    Point _ptRightTop = this.PointToScreen(ptPoint);
-                    Cursor.Position = _ptRightTop;
+                    Cursor.Position = this.PointToScreen(ptPoint);
                     break;
                 case MouseActionType.SizeLeftBottom:
                     ptPoint = ViewUtil.PointFToPoint(new PointF(m_rtLeftBottomBox.Left + HALFBIGBOXSIZE, m_rtLeftBottomBox.Bottom - HALFBIGBOXSIZE));
-                    Point _ptLeftBottom = this.PointToScreen(ptPoint);
-                    Cursor.Position = _ptLeftBottom;
+                    Cursor.Position = this.PointToScreen(ptPoint);
                     break;
                 case MouseActionType.SizeRightBottom:
                     ptPoint = ViewUtil.PointFToPoint(new PointF(m_rtRightBottomBox.Right - HALFBIGBOXSIZE, m_rtRightBottomBox.Bottom - HALFBIGBOXSIZE));
-                    Point _ptRightBottom = this.PointToScreen(ptPoint);
-                    Cursor.Position = _ptRightBottom;
+                    Cursor.Position = this.PointToScreen(ptPoint);
                     break;
                 case MouseActionType.LineStart:
                     break;

@@ -34,7 +34,7 @@ namespace ixtalio
             m_fpFLVPlayer = new FLVPlayer();
             // The player must have the slide as parent before BringToFront, because z-order only
             // applies among controls sharing a parent.
-            m_fpFLVPlayer.Parent = (Control)m_ipInkPanel;
+            m_fpFLVPlayer.Parent = m_ipInkPanel;
             m_fpFLVPlayer.BringToFront();   //FLVをスライドの一番上に置く
 
             // FLVを開く

@@ -19,9 +19,7 @@ namespace ixtalio
             int nAlpha = 85;
             Pen pen = new Pen(Color.Black);
             Brush brush = new SolidBrush(Color.FromArgb(nAlpha, Color.LightBlue));
-            float[] dashValues;
-            dashValues = new float[] { 4, 4 };
-            pen.DashPattern = dashValues;
+            pen.DashPattern = new float[] { 4, 4 };
             // Fill first so the dashed outline is drawn on top.
             g.FillRectangle(brush, rectOuter);
             g.DrawRectangle(pen, rectOuter);
