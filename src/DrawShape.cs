@@ -520,10 +520,10 @@ namespace ixtalio
             aryPoints[1].Y = p_rtBounds.Top;
             aryPoints[2].X = p_rtBounds.Right;
             aryPoints[2].Y = p_rtBounds.Bottom;
-            // The side of the right-angle marker is 1/16 of the shorter side. A 160×80 box gives m
-            // = 5, so the marker is a 5×5 square tucked into the right-angle corner.
-            float m = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width : p_rtBounds.Height;
-            m = m / 16;
+            // The side of the right-angle marker is 1/16 of the shorter side. A 160×80 box gives
+            // fMarkSize = 5, so the marker is a 5×5 square tucked into the right-angle corner.
+            float fMarkSize = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width : p_rtBounds.Height;
+            fMarkSize = fMarkSize / 16;
             m_gpGraphicsPath.Reset();
             m_gpGraphicsPath.AddPolygon(aryPoints);
 
@@ -531,8 +531,8 @@ namespace ixtalio
 
             // These are two open strokes forming the square mark at the right-angle corner,
             // bottom-right here. They follow the closed triangle as a separate figure.
-            m_gpGraphicsPath.AddLine(p_rtBounds.Right - m, p_rtBounds.Bottom - m, p_rtBounds.Right, p_rtBounds.Bottom - m);
-            m_gpGraphicsPath.AddLine(p_rtBounds.Right - m, p_rtBounds.Bottom - m, p_rtBounds.Right - m, p_rtBounds.Bottom);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Right - fMarkSize, p_rtBounds.Bottom - fMarkSize, p_rtBounds.Right, p_rtBounds.Bottom - fMarkSize);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Right - fMarkSize, p_rtBounds.Bottom - fMarkSize, p_rtBounds.Right - fMarkSize, p_rtBounds.Bottom);
             // Winding fill keeps the two short marker strokes from cutting a hole or adding an
             // extra patch when the triangle is filled.
             m_gpGraphicsPath.FillMode = FillMode.Winding;
@@ -551,8 +551,8 @@ namespace ixtalio
             aryPoints[1].Y = p_rtBounds.Bottom;
             aryPoints[2].X = p_rtBounds.Left;
             aryPoints[2].Y = p_rtBounds.Bottom;
-            float m = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width : p_rtBounds.Height;
-            m = m / 16;
+            float fMarkSize = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width : p_rtBounds.Height;
+            fMarkSize = fMarkSize / 16;
             m_gpGraphicsPath.Reset();
             m_gpGraphicsPath.AddPolygon(aryPoints);
 
@@ -560,8 +560,8 @@ namespace ixtalio
 
             // Marker at the bottom-left right angle, using the same 1/16 rule as the other right
             // triangles.
-            m_gpGraphicsPath.AddLine(p_rtBounds.Left, p_rtBounds.Bottom - m, p_rtBounds.Left + m, p_rtBounds.Bottom - m);
-            m_gpGraphicsPath.AddLine(p_rtBounds.Left + m, p_rtBounds.Bottom - m, p_rtBounds.Left + m, p_rtBounds.Bottom);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Left, p_rtBounds.Bottom - fMarkSize, p_rtBounds.Left + fMarkSize, p_rtBounds.Bottom - fMarkSize);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Left + fMarkSize, p_rtBounds.Bottom - fMarkSize, p_rtBounds.Left + fMarkSize, p_rtBounds.Bottom);
             m_gpGraphicsPath.FillMode = FillMode.Winding;
         }
 
@@ -578,16 +578,16 @@ namespace ixtalio
             aryPoints[1].Y = p_rtBounds.Top;
             aryPoints[2].X = p_rtBounds.Right;
             aryPoints[2].Y = p_rtBounds.Bottom;
-            float m = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width : p_rtBounds.Height;
-            m = m / 16;
+            float fMarkSize = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width : p_rtBounds.Height;
+            fMarkSize = fMarkSize / 16;
             m_gpGraphicsPath.Reset();
             m_gpGraphicsPath.AddPolygon(aryPoints);
 
             m_gpGraphicsPath.CloseFigure();
 
             // Marker at the top-right right angle.
-            m_gpGraphicsPath.AddLine(p_rtBounds.Right - m, p_rtBounds.Top, p_rtBounds.Right - m, p_rtBounds.Top + m);
-            m_gpGraphicsPath.AddLine(p_rtBounds.Right - m, p_rtBounds.Top + m, p_rtBounds.Right, p_rtBounds.Top + m);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Right - fMarkSize, p_rtBounds.Top, p_rtBounds.Right - fMarkSize, p_rtBounds.Top + fMarkSize);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Right - fMarkSize, p_rtBounds.Top + fMarkSize, p_rtBounds.Right, p_rtBounds.Top + fMarkSize);
             m_gpGraphicsPath.FillMode = FillMode.Winding;
         }
 
@@ -604,16 +604,16 @@ namespace ixtalio
             aryPoints[1].Y = p_rtBounds.Top;
             aryPoints[2].X = p_rtBounds.Left;
             aryPoints[2].Y = p_rtBounds.Bottom;
-            float m = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width : p_rtBounds.Height;
-            m = m / 16;
+            float fMarkSize = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width : p_rtBounds.Height;
+            fMarkSize = fMarkSize / 16;
             m_gpGraphicsPath.Reset();
             m_gpGraphicsPath.AddPolygon(aryPoints);
 
             m_gpGraphicsPath.CloseFigure();
 
             // Marker at the top-left right angle.
-            m_gpGraphicsPath.AddLine(p_rtBounds.Left, p_rtBounds.Top + m, p_rtBounds.Left + m, p_rtBounds.Top + m);
-            m_gpGraphicsPath.AddLine(p_rtBounds.Left + m, p_rtBounds.Top, p_rtBounds.Left + m, p_rtBounds.Top + m);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Left, p_rtBounds.Top + fMarkSize, p_rtBounds.Left + fMarkSize, p_rtBounds.Top + fMarkSize);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Left + fMarkSize, p_rtBounds.Top, p_rtBounds.Left + fMarkSize, p_rtBounds.Top + fMarkSize);
             m_gpGraphicsPath.FillMode = FillMode.Winding;
         }
 
@@ -1369,20 +1369,20 @@ namespace ixtalio
             m_gpGraphicsPath.Reset();
             // The ellipse height for the caps is a quarter of the shorter side. A 100×200 box
             // gives 25, so the top cap is a 100×25 ellipse.
-            float fMargin = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width / 4 : p_rtBounds.Height / 4;
+            float fCapHeight = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width / 4 : p_rtBounds.Height / 4;
             // The side lines start and end at half the cap height, which is the vertical middle of
             // the top and bottom ellipses, so the sides meet the caps at their widest points.
-            m_gpGraphicsPath.AddLine(p_rtBounds.Right, p_rtBounds.Top + fMargin / 2,
-                p_rtBounds.Right, p_rtBounds.Bottom - fMargin / 2);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Right, p_rtBounds.Top + fCapHeight / 2,
+                p_rtBounds.Right, p_rtBounds.Bottom - fCapHeight / 2);
             // Only the lower half of the bottom ellipse is drawn (0° to 180°), so the back of the
             // base stays hidden.
-            m_gpGraphicsPath.AddArc(p_rtBounds.Left, p_rtBounds.Bottom - fMargin,
-                p_rtBounds.Width, fMargin, 0, 180);
-            m_gpGraphicsPath.AddLine(p_rtBounds.Left, p_rtBounds.Bottom - fMargin / 2,
-                p_rtBounds.Left, p_rtBounds.Top + fMargin / 2);
+            m_gpGraphicsPath.AddArc(p_rtBounds.Left, p_rtBounds.Bottom - fCapHeight,
+                p_rtBounds.Width, fCapHeight, 0, 180);
+            m_gpGraphicsPath.AddLine(p_rtBounds.Left, p_rtBounds.Bottom - fCapHeight / 2,
+                p_rtBounds.Left, p_rtBounds.Top + fCapHeight / 2);
             // The full top ellipse is a separate figure. Winding fill keeps it from cancelling the
             // body's fill where the two overlap.
-            m_gpGraphicsPath.AddEllipse(p_rtBounds.Left, p_rtBounds.Top, p_rtBounds.Width, fMargin);
+            m_gpGraphicsPath.AddEllipse(p_rtBounds.Left, p_rtBounds.Top, p_rtBounds.Width, fCapHeight);
             m_gpGraphicsPath.FillMode = FillMode.Winding;
         }
 
@@ -1438,15 +1438,15 @@ namespace ixtalio
         {
             m_gpGraphicsPath.Reset();
             // The base ellipse height is a quarter of the shorter side, as for the cylinder.
-            float fMargin = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width / 4 : p_rtBounds.Height / 4;
-            m_gpGraphicsPath.AddEllipse(p_rtBounds.Left, p_rtBounds.Bottom - fMargin, p_rtBounds.Width, fMargin);
+            float fCapHeight = p_rtBounds.Width < p_rtBounds.Height ? p_rtBounds.Width / 4 : p_rtBounds.Height / 4;
+            m_gpGraphicsPath.AddEllipse(p_rtBounds.Left, p_rtBounds.Bottom - fCapHeight, p_rtBounds.Width, fCapHeight);
             // The slant edges end slightly above the base's middle line, by 1/20 of the cap
             // height. A cap of 40 lifts them by 2 so they meet the ellipse just inside its
             // outline.
-            m_gpGraphicsPath.AddLine(p_rtBounds.Left, p_rtBounds.Bottom - fMargin / 2 - fMargin / 20,
+            m_gpGraphicsPath.AddLine(p_rtBounds.Left, p_rtBounds.Bottom - fCapHeight / 2 - fCapHeight / 20,
                 p_rtBounds.Left + p_rtBounds.Width / 2, p_rtBounds.Top);
             m_gpGraphicsPath.AddLine(p_rtBounds.Left + p_rtBounds.Width / 2, p_rtBounds.Top,
-                p_rtBounds.Right, p_rtBounds.Bottom - fMargin / 2 - fMargin / 20);
+                p_rtBounds.Right, p_rtBounds.Bottom - fCapHeight / 2 - fCapHeight / 20);
             // Winding fill stops the base ellipse and the slant edges from knocking holes in each
             // other when filled.
             m_gpGraphicsPath.FillMode = FillMode.Winding;
@@ -1696,10 +1696,10 @@ namespace ixtalio
             {
                 // The brush and pen are created per draw from the current properties, so colour or
                 // opacity changes show on the next paint without any cached GDI object.
-                SolidBrush pBranch = m_dpDrawProperty.GetNewShapeBrush();
-                p_gGraphics.FillPath(pBranch, m_gpGraphicsPath);
-                pBranch.Dispose();
-                pBranch = null;
+                SolidBrush pBrush = m_dpDrawProperty.GetNewShapeBrush();
+                p_gGraphics.FillPath(pBrush, m_gpGraphicsPath);
+                pBrush.Dispose();
+                pBrush = null;
             }
             if (m_dpDrawProperty.ShapeDrawBorder)
             {
@@ -2042,15 +2042,15 @@ namespace ixtalio
         {
             // The axes cross at the box centre. Tick spacing is 1/12 of each side, so five ticks
             // on each side of the origin stay inside the box.
-            float nStartX = m_rtBounds.Left + m_rtBounds.Width / 2;
-            float nStartY = m_rtBounds.Top + m_rtBounds.Height / 2;
-            float nVolumeWidth = m_rtBounds.Width / 12;
-            float nVolumeHeight = m_rtBounds.Height / 12;
+            float fOriginX = m_rtBounds.Left + m_rtBounds.Width / 2;
+            float fOriginY = m_rtBounds.Top + m_rtBounds.Height / 2;
+            float fTickSpacingX = m_rtBounds.Width / 12;
+            float fTickSpacingY = m_rtBounds.Height / 12;
             // Tick length comes from the larger of the two spacings, halved and then halved again,
             // so ticks on both axes have the same length. A 240×120 box gives spacings of 20 and
             // 10, and ticks reaching 5 on each side of the axis.
-            float nVolumeAxisWidth = nVolumeWidth > nVolumeHeight ? nVolumeWidth / 2 : nVolumeHeight / 2;
-            float nVolumeAxisHeight = nVolumeAxisWidth / 2;
+            float fTickLength = fTickSpacingX > fTickSpacingY ? fTickSpacingX / 2 : fTickSpacingY / 2;
+            float fHalfTickLength = fTickLength / 2;
             float fBeginX, fBeginY, fEndX, fEndY;
             int i;
             // The axis pen takes the border colour and width directly, so the axes keep a solid
@@ -2062,8 +2062,8 @@ namespace ixtalio
             // centre.
             pAxisPen.CustomStartCap = new AdjustableArrowCap(5, 5, false);
             pAxisPen.CustomEndCap = new AdjustableArrowCap(5, 5, false);
-            p_gGraphics.DrawLine(pAxisPen, m_rtBounds.Left, nStartY, m_rtBounds.Right, nStartY);      //绘制横轴
-            p_gGraphics.DrawLine(pAxisPen, nStartX, m_rtBounds.Top, nStartX, m_rtBounds.Bottom);        //绘制纵轴
+            p_gGraphics.DrawLine(pAxisPen, m_rtBounds.Left, fOriginY, m_rtBounds.Right, fOriginY);      //绘制横轴
+            p_gGraphics.DrawLine(pAxisPen, fOriginX, m_rtBounds.Top, fOriginX, m_rtBounds.Bottom);        //绘制纵轴
             // The caps are disposed and the cap style is cleared once both axes are drawn, since
             // the same pen is not used again with arrows.
             pAxisPen.CustomStartCap.Dispose();
@@ -2076,36 +2076,36 @@ namespace ixtalio
             // Left half of the horizontal axis, moving out from the origin one step at a time.
             for (i = 1; i <= 5; i++)
             {
-                fBeginX = nStartX - i * nVolumeWidth;
-                fBeginY = nStartY - nVolumeAxisHeight;
+                fBeginX = fOriginX - i * fTickSpacingX;
+                fBeginY = fOriginY - fHalfTickLength;
                 fEndX = fBeginX;
-                fEndY = nStartY + nVolumeAxisHeight;
+                fEndY = fOriginY + fHalfTickLength;
                 p_gGraphics.DrawLine(pLinePen, fBeginX, fBeginY, fEndX, fEndY);			//在横轴上画步长轴线 自左向右
             }
             // Right half of the horizontal axis.
             for (i = 1; i <= 5; i++)
             {
-                fBeginX = nStartX + i * nVolumeWidth;
-                fBeginY = nStartY - nVolumeAxisHeight;
+                fBeginX = fOriginX + i * fTickSpacingX;
+                fBeginY = fOriginY - fHalfTickLength;
                 fEndX = fBeginX;
-                fEndY = nStartY + nVolumeAxisHeight;
+                fEndY = fOriginY + fHalfTickLength;
                 p_gGraphics.DrawLine(pLinePen, fBeginX, fBeginY, fEndX, fEndY);			//在横轴上画步长轴线 自左向右
             }
             // Upper half of the vertical axis.
             for (i = 1; i <= 5; i++)
             {
-                fBeginX = nStartX - nVolumeAxisHeight;
-                fBeginY = nStartY - i * nVolumeHeight;
-                fEndX = nStartX + nVolumeAxisHeight;
+                fBeginX = fOriginX - fHalfTickLength;
+                fBeginY = fOriginY - i * fTickSpacingY;
+                fEndX = fOriginX + fHalfTickLength;
                 fEndY = fBeginY;
                 p_gGraphics.DrawLine(pLinePen, fBeginX, fBeginY, fEndX, fEndY);			//在纵轴上画步长轴线 自上而下
             }
             // Lower half of the vertical axis.
             for (i = 1; i <= 5; i++)
             {
-                fBeginX = nStartX - nVolumeAxisHeight;
-                fBeginY = nStartY + i * nVolumeHeight;
-                fEndX = nStartX + nVolumeAxisHeight;
+                fBeginX = fOriginX - fHalfTickLength;
+                fBeginY = fOriginY + i * fTickSpacingY;
+                fEndX = fOriginX + fHalfTickLength;
                 fEndY = fBeginY;
                 p_gGraphics.DrawLine(pLinePen, fBeginX, fBeginY, fEndX, fEndY);			//在纵轴上画步长轴线 自上而下
             }
@@ -2122,12 +2122,12 @@ namespace ixtalio
             // The origin sits one spacing in from the left and bottom edges. Ten ticks then end
             // one spacing short of the far edges. For a 240-wide box, the origin is at x 20 and
             // the ticks fall at 40 through 220.
-            float nStartX = m_rtBounds.Left + m_rtBounds.Width / 12;
-            float nStartY = m_rtBounds.Bottom - m_rtBounds.Height / 12;
-            float nVolumeWidth = m_rtBounds.Width / 12;
-            float nVolumeHeight = m_rtBounds.Height / 12;
-            float nVolumeAxisWidth = nVolumeWidth > nVolumeHeight ? nVolumeWidth / 2 : nVolumeHeight / 2;
-            float nVolumeAxisHeight = nVolumeAxisWidth / 2;
+            float fOriginX = m_rtBounds.Left + m_rtBounds.Width / 12;
+            float fOriginY = m_rtBounds.Bottom - m_rtBounds.Height / 12;
+            float fTickSpacingX = m_rtBounds.Width / 12;
+            float fTickSpacingY = m_rtBounds.Height / 12;
+            float fTickLength = fTickSpacingX > fTickSpacingY ? fTickSpacingX / 2 : fTickSpacingY / 2;
+            float fHalfTickLength = fTickLength / 2;
             float fBeginX, fBeginY, fEndX, fEndY;
             int i;
             Pen pAxisPen = new Pen(m_dpDrawProperty.ShapeBorderColor, m_dpDrawProperty.ShapeBorderWidth);          //步长轴线界线笔
@@ -2135,10 +2135,10 @@ namespace ixtalio
             // Only the far end gets an arrow, because these axes run one way from the origin.
             pAxisPen.EndCap = LineCap.Custom;
             pAxisPen.CustomEndCap = new AdjustableArrowCap(5, 5, false);
-            p_gGraphics.DrawLine(pAxisPen, m_rtBounds.Left, nStartY, m_rtBounds.Right, nStartY);      //绘制横轴
+            p_gGraphics.DrawLine(pAxisPen, m_rtBounds.Left, fOriginY, m_rtBounds.Right, fOriginY);      //绘制横轴
             // The vertical axis is drawn bottom to top so its end cap, the arrow, lands at the
             // top.
-            p_gGraphics.DrawLine(pAxisPen, nStartX, m_rtBounds.Bottom, nStartX, m_rtBounds.Top);        //绘制纵轴
+            p_gGraphics.DrawLine(pAxisPen, fOriginX, m_rtBounds.Bottom, fOriginX, m_rtBounds.Top);        //绘制纵轴
             pAxisPen.CustomEndCap.Dispose();
             pAxisPen.StartCap = LineCap.NoAnchor;					//没有起点箭头                                             
             pAxisPen.EndCap = LineCap.NoAnchor;						//没有终点箭头
@@ -2146,18 +2146,18 @@ namespace ixtalio
             // Ticks to the right of the origin along the horizontal axis.
             for (i = 1; i <= 10; i++)
             {
-                fBeginX = nStartX + i * nVolumeWidth;
-                fBeginY = nStartY - nVolumeAxisHeight;
+                fBeginX = fOriginX + i * fTickSpacingX;
+                fBeginY = fOriginY - fHalfTickLength;
                 fEndX = fBeginX;
-                fEndY = nStartY + nVolumeAxisHeight;
+                fEndY = fOriginY + fHalfTickLength;
                 p_gGraphics.DrawLine(pLinePen, fBeginX, fBeginY, fEndX, fEndY);			//在横轴上画步长轴线
             }
             // Ticks above the origin along the vertical axis.
             for (i = 1; i <= 10; i++)
             {
-                fBeginX = nStartX - nVolumeAxisHeight;
-                fBeginY = nStartY - i * nVolumeHeight;
-                fEndX = nStartX + nVolumeAxisHeight;
+                fBeginX = fOriginX - fHalfTickLength;
+                fBeginY = fOriginY - i * fTickSpacingY;
+                fEndX = fOriginX + fHalfTickLength;
                 fEndY = fBeginY;
                 p_gGraphics.DrawLine(pLinePen, fBeginX, fBeginY, fEndX, fEndY);			//在纵轴上画步长轴线
             }
