@@ -128,26 +128,26 @@ namespace ixtalio
 					for(int i = 0; i <= index; i++)
 					{
 						itemtemp = (ActionItem)m_arrayActionList[i];
-						if( itemtemp.ActionType == 38 || 
-							itemtemp.ActionType == 31 ||
-							itemtemp.ActionType == 64 ||
-							itemtemp.ActionType == 61 ||
-							itemtemp.ActionType == 14 ||
-							itemtemp.ActionType == 11 ||
-							itemtemp.ActionType == 77 ||
-							itemtemp.ActionType == 71 ||
-							itemtemp.ActionType == 121 ||
-							itemtemp.ActionType == 122 ||
-							itemtemp.ActionType == 103 ||
-							itemtemp.ActionType == 101 ||
-							itemtemp.ActionType == 25 ||
-							itemtemp.ActionType == 21 ||
-							itemtemp.ActionType == 5 ||
-							itemtemp.ActionType == 1 ||
-							itemtemp.ActionType == 55 ||
-							itemtemp.ActionType == 51 ||
-							itemtemp.ActionType == 93 ||
-							itemtemp.ActionType == 91)
+						if( itemtemp.ActionType == (byte)ActionType.FLVRemove || 
+							itemtemp.ActionType == (byte)ActionType.FLVUse ||
+							itemtemp.ActionType == (byte)ActionType.ImageRemove ||
+							itemtemp.ActionType == (byte)ActionType.ImageUse ||
+							itemtemp.ActionType == (byte)ActionType.LineRemove ||
+							itemtemp.ActionType == (byte)ActionType.LineDraw ||
+							itemtemp.ActionType == (byte)ActionType.MP3Remove ||
+							itemtemp.ActionType == (byte)ActionType.MP3Use ||
+							itemtemp.ActionType == (byte)ActionType.PointerStickStart ||
+							itemtemp.ActionType == (byte)ActionType.PointerStickEnd ||
+							itemtemp.ActionType == (byte)ActionType.PopBlinkerRemove ||
+							itemtemp.ActionType == (byte)ActionType.PopBlinkerShow ||
+							itemtemp.ActionType == (byte)ActionType.ShapeRemove ||
+							itemtemp.ActionType == (byte)ActionType.ShapeDraw ||
+							itemtemp.ActionType == (byte)ActionType.StrokesRemove ||
+							itemtemp.ActionType == (byte)ActionType.StrokesGroupCreate ||
+							itemtemp.ActionType == (byte)ActionType.SWFRemove ||
+							itemtemp.ActionType == (byte)ActionType.SWFUse ||
+							itemtemp.ActionType == (byte)ActionType.XMLTextRemove ||
+							itemtemp.ActionType == (byte)ActionType.XMLTextUse)
 						{
 							// This walks backwards so RemoveAt does not shift the entries still to
 							// be visited.
@@ -236,26 +236,26 @@ namespace ixtalio
 					for(int i = indexStart; boolSetIndex && i<= indexEnd; i++)
 					{
 						itemModify = (ActionItem)m_arrayActionList[i];
-						if( itemModify.ActionType == 38 ||
-							itemModify.ActionType == 31 ||
-							itemModify.ActionType == 64 ||
-							itemModify.ActionType == 61 ||
-							itemModify.ActionType == 14 ||
-							itemModify.ActionType == 11 ||
-							itemModify.ActionType == 77 ||
-							itemModify.ActionType == 71 ||
-							itemModify.ActionType == 121 ||
-							itemModify.ActionType == 122 ||
-							itemModify.ActionType == 103 ||
-							itemModify.ActionType == 101 ||
-							itemModify.ActionType == 25 ||
-							itemModify.ActionType == 21 ||
-							itemModify.ActionType == 5 ||
-							itemModify.ActionType == 1 ||
-							itemModify.ActionType == 55 ||
-							itemModify.ActionType == 51 ||
-							itemModify.ActionType == 93 ||
-							itemModify.ActionType == 91)
+						if( itemModify.ActionType == (byte)ActionType.FLVRemove ||
+							itemModify.ActionType == (byte)ActionType.FLVUse ||
+							itemModify.ActionType == (byte)ActionType.ImageRemove ||
+							itemModify.ActionType == (byte)ActionType.ImageUse ||
+							itemModify.ActionType == (byte)ActionType.LineRemove ||
+							itemModify.ActionType == (byte)ActionType.LineDraw ||
+							itemModify.ActionType == (byte)ActionType.MP3Remove ||
+							itemModify.ActionType == (byte)ActionType.MP3Use ||
+							itemModify.ActionType == (byte)ActionType.PointerStickStart ||
+							itemModify.ActionType == (byte)ActionType.PointerStickEnd ||
+							itemModify.ActionType == (byte)ActionType.PopBlinkerRemove ||
+							itemModify.ActionType == (byte)ActionType.PopBlinkerShow ||
+							itemModify.ActionType == (byte)ActionType.ShapeRemove ||
+							itemModify.ActionType == (byte)ActionType.ShapeDraw ||
+							itemModify.ActionType == (byte)ActionType.StrokesRemove ||
+							itemModify.ActionType == (byte)ActionType.StrokesGroupCreate ||
+							itemModify.ActionType == (byte)ActionType.SWFRemove ||
+							itemModify.ActionType == (byte)ActionType.SWFUse ||
+							itemModify.ActionType == (byte)ActionType.XMLTextRemove ||
+							itemModify.ActionType == (byte)ActionType.XMLTextUse)
 						{
 							for(int j = arrayTempActionList2.Count - 1; j>=0 ; j--)
 							{
@@ -324,26 +324,26 @@ namespace ixtalio
 				for(int i = indexStart; boolSetIndex && i<= indexEnd; i++)
 				{
 					itemModify = (ActionItem)m_arrayActionList[i];
-					if( itemModify.ActionType == 38 ||
-						itemModify.ActionType == 31 ||
-						itemModify.ActionType == 64 ||
-						itemModify.ActionType == 61 ||
-						itemModify.ActionType == 14 ||
-						itemModify.ActionType == 11 ||
-						itemModify.ActionType == 77 ||
-						itemModify.ActionType == 71 ||
-						itemModify.ActionType == 121 ||
-						itemModify.ActionType == 122 ||
-						itemModify.ActionType == 103 ||
-						itemModify.ActionType == 101 ||
-						itemModify.ActionType == 25 ||
-						itemModify.ActionType == 21 ||
-						itemModify.ActionType == 5 ||
-						itemModify.ActionType == 1 ||
-						itemModify.ActionType == 55 ||
-						itemModify.ActionType == 51 ||
-						itemModify.ActionType == 93 ||
-						itemModify.ActionType == 91)
+					if( itemModify.ActionType == (byte)ActionType.FLVRemove ||
+						itemModify.ActionType == (byte)ActionType.FLVUse ||
+						itemModify.ActionType == (byte)ActionType.ImageRemove ||
+						itemModify.ActionType == (byte)ActionType.ImageUse ||
+						itemModify.ActionType == (byte)ActionType.LineRemove ||
+						itemModify.ActionType == (byte)ActionType.LineDraw ||
+						itemModify.ActionType == (byte)ActionType.MP3Remove ||
+						itemModify.ActionType == (byte)ActionType.MP3Use ||
+						itemModify.ActionType == (byte)ActionType.PointerStickStart ||
+						itemModify.ActionType == (byte)ActionType.PointerStickEnd ||
+						itemModify.ActionType == (byte)ActionType.PopBlinkerRemove ||
+						itemModify.ActionType == (byte)ActionType.PopBlinkerShow ||
+						itemModify.ActionType == (byte)ActionType.ShapeRemove ||
+						itemModify.ActionType == (byte)ActionType.ShapeDraw ||
+						itemModify.ActionType == (byte)ActionType.StrokesRemove ||
+						itemModify.ActionType == (byte)ActionType.StrokesGroupCreate ||
+						itemModify.ActionType == (byte)ActionType.SWFRemove ||
+						itemModify.ActionType == (byte)ActionType.SWFUse ||
+						itemModify.ActionType == (byte)ActionType.XMLTextRemove ||
+						itemModify.ActionType == (byte)ActionType.XMLTextUse)
 					{
 						for(int j = arrayTempActionList2.Count - 1; j>=0 ; j--)
 						{
