@@ -1674,20 +1674,16 @@ namespace ixtalio
             uint u32EndWaveFormFrameNo = u32StartWaveFormFrameNo + u32DisplayFramesPerWindow;
 
             // 레인더 끝
-            uint u32WaveFormEndMP3FrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(u32TotalFrameNo);
+            uint u32TotalWaveFormFrames = ValueUtil.ConvertMP3FramesToWaveFormFrames(u32TotalFrameNo);
 
-            uint u32StartMP3FrameNo = ValueUtil.ConvertWaveFormFramesToMP3Frames(u32StartWaveFormFrameNo);
-            
             // 끝 프레임 번호 제한
-            if (u32EndWaveFormFrameNo > u32WaveFormEndMP3FrameNo)
+            if (u32EndWaveFormFrameNo > u32TotalWaveFormFrames)
             {
-                u32EndWaveFormFrameNo = u32WaveFormEndMP3FrameNo;
+                u32EndWaveFormFrameNo = u32TotalWaveFormFrames;
             }
             
             // 파형표시길이
             int nDisplayLengthOnPB = ValueUtil.ConvertWaveFormFramesToDisplayWidth(u32EndWaveFormFrameNo - u32StartWaveFormFrameNo);
-
-            uint u32ContentMaxMP3FrameNo = ValueUtil.ConvertDisplayWidthToMP3Frames(WaveFormPictureBox.Width);
 
             // update획을 그림
             Bitmap bmpDrawBuffer = null;
@@ -1706,12 +1702,12 @@ namespace ixtalio
                     m_bmpWaveFormDrawCache = null;
                 }
 
-                bmpDrawBuffer = new Bitmap((int)WaveFormPictureBox.Width, WaveFormPictureBox.Height);
+                bmpDrawBuffer = new Bitmap(WaveFormPictureBox.Width, WaveFormPictureBox.Height);
                 graphicsDraw = Graphics.FromImage(bmpDrawBuffer);
 
                 graphicsDraw.Clear(Color.Black);
 
-                Pen grdPen = new Pen(Color.FromArgb(255, (int)(0x18), (int)(0x58), (int)(0x38)));
+                Pen grdPen = new Pen(Color.FromArgb(255, 0x18, 0x58, 0x38));
                 grdPen.Width = 1;
                 // Grid lines are drawn at fixed heights, with a vertical line every 50 pixels,
                 // beneath the waveform.
@@ -1719,15 +1715,15 @@ namespace ixtalio
                 graphicsDraw.DrawLine(grdPen, 0, 40, WaveFormPictureBox.Width, 40);
                 graphicsDraw.DrawLine(grdPen, 0, 6, WaveFormPictureBox.Width, 6);
                 graphicsDraw.DrawLine(grdPen, 0, 54, WaveFormPictureBox.Width, 54);
-                for (int sec = 0; sec < WaveFormPictureBox.Width; )
+                for (int x = 0; x < WaveFormPictureBox.Width; )
                 {
-                    sec += 50;
-                    graphicsDraw.DrawLine(grdPen, sec, 0, sec, 60);
+                    x += 50;
+                    graphicsDraw.DrawLine(grdPen, x, 0, x, 60);
                 }
                 grdPen.Dispose();
 
                 Bitmap bitmapBuffer = m_wfWaveFormDrawer.CreateBitmap(
-                (int)nDisplayLengthOnPB, (int)WaveFormPictureBox.Height,
+                nDisplayLengthOnPB, WaveFormPictureBox.Height,
                 (int)u32StartWaveFormFrameNo,
                 (int)u32EndWaveFormFrameNo,
                 true);
@@ -1818,32 +1814,32 @@ namespace ixtalio
                         // The yellow fill is drawn only for a completed range. A start-only
                         // selection gets just its start line.
                         SolidBrush shlBrush = new SolidBrush(Color.FromArgb(128, Color.Yellow));
-                        graphicsDraw.FillRectangle(shlBrush, startx, 0, endx-startx, (int)WaveFormPictureBox.Height);
+                        graphicsDraw.FillRectangle(shlBrush, startx, 0, endx-startx, WaveFormPictureBox.Height);
                         shlBrush.Dispose();
                     }
 
                     Pen pnSelection = new Pen(Color.Yellow);
                     if (startExistFlag)
                     {
-                        graphicsDraw.DrawLine(pnSelection, startx, 0, startx, (int)WaveFormPictureBox.Height);
+                        graphicsDraw.DrawLine(pnSelection, startx, 0, startx, WaveFormPictureBox.Height);
                     }
                     if (endExistFlag)
                     {
-                        graphicsDraw.DrawLine(pnSelection, endx, 0, endx, (int)WaveFormPictureBox.Height);
+                        graphicsDraw.DrawLine(pnSelection, endx, 0, endx, WaveFormPictureBox.Height);
                     }
                     pnSelection.Dispose();
                 }
             }
 
-            uint gofinishFrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(m_u32SelectionPointMP3FrameNo);
+            uint pointFrameNo = ValueUtil.ConvertMP3FramesToWaveFormFrames(m_u32SelectionPointMP3FrameNo);
             // The red line marks the current position, which may differ from the frame the window
             // was drawn for, such as the position while the timeline is scrolled.
-            if (gofinishFrameNo >= u32StartWaveFormFrameNo && gofinishFrameNo <= u32EndWaveFormFrameNo)
+            if (pointFrameNo >= u32StartWaveFormFrameNo && pointFrameNo <= u32EndWaveFormFrameNo)
             {
-                int gofinishx = ValueUtil.ConvertWaveFormFramesToDisplayWidth(gofinishFrameNo - u32StartWaveFormFrameNo);
+                int pointx = ValueUtil.ConvertWaveFormFramesToDisplayWidth(pointFrameNo - u32StartWaveFormFrameNo);
 
                 Pen pnSelection = new Pen(Color.Red);
-                graphicsDraw.DrawLine(pnSelection, gofinishx, 0, gofinishx, (int)WaveFormPictureBox.Height);
+                graphicsDraw.DrawLine(pnSelection, pointx, 0, pointx, WaveFormPictureBox.Height);
                 pnSelection.Dispose();
             }
 
