@@ -32,7 +32,7 @@ namespace ixtalio
 
         // Information about a mouse-edit operation in progress.
         protected Point m_ptMouseActionStartPosition;
-        protected PointF m_rtSaveOuterPoint;
+        protected PointF m_ptSaveOuterPoint;
 
 
         public BandPoint()
@@ -158,7 +158,7 @@ namespace ixtalio
             size.Height = p_ptCursor.Y - m_ptMouseActionStartPosition.Y;
 
             // Only the point changes while dragging. Bounds are not recalculated until mouse up.
-            m_ptOuterPoint = m_rtSaveOuterPoint + size;
+            m_ptOuterPoint = m_ptSaveOuterPoint + size;
 
             // BandLinePointChanging fires for each intermediate move and BandLinePointChanged
             // fires once on release. Both events round their coordinates to whole pixels.
@@ -199,7 +199,7 @@ namespace ixtalio
             ptPoint.Y = ptPoint.Y - Bounds.Y;
 
             m_ptMouseActionStartPosition = ptPoint;
-            m_rtSaveOuterPoint = m_ptOuterPoint;
+            m_ptSaveOuterPoint = m_ptOuterPoint;
 
             // Capture keeps routing the moves and the release to
             // this control.
@@ -211,7 +211,7 @@ namespace ixtalio
             base.OnMouseDown(e);
 
             m_ptMouseActionStartPosition = e.Location;
-            m_rtSaveOuterPoint = m_ptOuterPoint;
+            m_ptSaveOuterPoint = m_ptOuterPoint;
 
             Capture = true;
         }

@@ -1823,16 +1823,16 @@ namespace ixtalio
             DialogResult result = theDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                string[] lectureImagExporterFileNames = theDialog.FileNames;
+                string[] lectureImageFileNames = theDialog.FileNames;
                 
-                string lectureImagExporterFileName = "";
+                string lectureImageFileName = "";
                 PageItem pageItem = null;
-                for (int i = 0; i < lectureImagExporterFileNames.Length; i++)
+                for (int i = 0; i < lectureImageFileNames.Length; i++)
                 {
-                    lectureImagExporterFileName = lectureImagExporterFileNames[i];
+                    lectureImageFileName = lectureImageFileNames[i];
                     // Each chosen image becomes its own page, in the order the dialog returns the
                     // files.
-                    pageItem = m_pmPageManager.CreateLecturePage(lastIndex, LectureImageType.LectureImage, lectureImagExporterFileName);
+                    pageItem = m_pmPageManager.CreateLecturePage(lastIndex, LectureImageType.LectureImage, lectureImageFileName);
 
                     CreateLecturePageUI(pageItem);
                 }

@@ -310,19 +310,19 @@ namespace ixtalio
 
             int     _nDrawWidth         = m_mfMainForm.WaveFormPictureBox.Width;
             int     _nDrawHeight        = m_mfMainForm.WaveFormPictureBox.Height;
-            UInt32  _u32OffsetWidth     = ValueUtil.ConvertDisplayWidthToWaveFormFrames( _nDrawWidth );
+            UInt32  _u32WindowFrames     = ValueUtil.ConvertDisplayWidthToWaveFormFrames( _nDrawWidth );
             UInt32  _u32FrameEnd        = 0;
             UInt32  _u32FrameStart      = 0;
-            // The window always spans _u32OffsetWidth frames and ends at the newest frame
-            // rendered. Until that many frames exist, it is pinned to 0.._u32OffsetWidth, so the
+            // The window always spans _u32WindowFrames frames and ends at the newest frame
+            // rendered. Until that many frames exist, it is pinned to 0.._u32WindowFrames, so the
             // unsigned subtraction below can never go below zero. For example, with a width of 500
             // frames and 1200 rendered, the window is 700..1200. With 300 rendered, it is 0..500.
-            if( m_wfWaveFormDrawer.FramesRendered > _u32OffsetWidth ) {
+            if( m_wfWaveFormDrawer.FramesRendered > _u32WindowFrames ) {
                 _u32FrameEnd    = (UInt32)m_wfWaveFormDrawer.FramesRendered;
             } else {
-                _u32FrameEnd    = _u32OffsetWidth;
+                _u32FrameEnd    = _u32WindowFrames;
             }
-            _u32FrameStart      = _u32FrameEnd - _u32OffsetWidth;
+            _u32FrameStart      = _u32FrameEnd - _u32WindowFrames;
             //  비트맵 생성
             Bitmap              _bitmap         = new Bitmap( _nDrawWidth, _nDrawHeight );
             Graphics            _graphics       = Graphics.FromImage( _bitmap );
@@ -337,12 +337,12 @@ namespace ixtalio
             _graphics.DrawLine( _pen,  0,  6,  _nDrawWidth,  6 );
             _graphics.DrawLine( _pen,  0,  54,  _nDrawWidth,  54 );
             //  세로선 그리기
-            Int32   _nShowTimeWidth     = 0;
+            Int32   _nLineX     = 0;
             // The first vertical line is drawn at x = 50, not 0, and then one every 50 pixels. The
             // last one can land on or just past the right edge.
-            while( _nShowTimeWidth < _nDrawWidth ) {
-                _nShowTimeWidth    += 50;
-                _graphics.DrawLine( _pen,  _nShowTimeWidth,  0,  _nShowTimeWidth,  60 );
+            while( _nLineX < _nDrawWidth ) {
+                _nLineX    += 50;
+                _graphics.DrawLine( _pen,  _nLineX,  0,  _nLineX,  60 );
             }
             _pen.Dispose();
             //  웨이브 폼 그리기

@@ -289,14 +289,14 @@ namespace ixtalio
 			byte nextno = 0;
 			// Scans 1 to 254 for the lowest free number; for existing numbers {1, 2, 4} it returns
 			// 3, so the gaps left by deleted resources are reused first.
-			bool boolSuccess = false;
+			bool boolContained = false;
 
 			// Check the next no.
 			for(nextno=1; nextno < 255; nextno++)
 			{
 				// Reset for each candidate, so a match found for an earlier number does not carry
 				// over.
-				boolSuccess = false;
+				boolContained = false;
 
 				// Check it all .
 				for(byteLoopIndex=0; byteLoopIndex<m_arrayResourceList.Count; byteLoopIndex++)
@@ -308,7 +308,7 @@ namespace ixtalio
 					if (nextno == riResourceItem.ResourceNo)
 					{
 						// Mark as contained.
-						boolSuccess = true;
+						boolContained = true;
 
 						// Exit the for loop
 						break;
@@ -316,7 +316,7 @@ namespace ixtalio
 				}
 
 				// If there is not resource no....
-				if (boolSuccess == false)
+				if (boolContained == false)
 				{
 					// Return this as the resource no.
 					return nextno;

@@ -22,13 +22,13 @@ namespace ixtalio
                 // so both look the same except for their own pen settings.
                 case ixtalio.ToolType.PenTool:
                     {
-                        System.Drawing.Pen p1VerticeLinePen = null;
+                        System.Drawing.Pen drawPen = null;
                         // GetNewPenPen hands back a new Pen, and this method is responsible for
                         // disposing it once the line is drawn.
-                        p1VerticeLinePen = p_dpDrawProperty.GetNewPenPen();
-                        p_gGraphics.DrawLine(p1VerticeLinePen, 4, 36, 36, 16);
-                        p1VerticeLinePen.Dispose();
-                        p1VerticeLinePen = null;
+                        drawPen = p_dpDrawProperty.GetNewPenPen();
+                        p_gGraphics.DrawLine(drawPen, 4, 36, 36, 16);
+                        drawPen.Dispose();
+                        drawPen = null;
 
                         break;
                     }
@@ -67,32 +67,32 @@ namespace ixtalio
                         // Builds a temporary shape from the slot's stored shape settings only to
                         // draw the preview. It is disposed straight afterwards, so nothing is kept
                         // between paints.
-                        DrawShape p1DrawShape = null;
-                        p1DrawShape = new DrawShape(null, 0, p_enumShapeType, p_dpDrawProperty.ShapeFillFace, p_dpDrawProperty.ShapeDrawBorder, p_dpDrawProperty.ShapeOpacity, p_dpDrawProperty.ShapeFaceColorIndex, p_dpDrawProperty.ShapeBorderColorIndex, p_dpDrawProperty.ShapeBorderThickness, p_dpDrawProperty.ShapeBorderType);
+                        DrawShape shape = null;
+                        shape = new DrawShape(null, 0, p_enumShapeType, p_dpDrawProperty.ShapeFillFace, p_dpDrawProperty.ShapeDrawBorder, p_dpDrawProperty.ShapeOpacity, p_dpDrawProperty.ShapeFaceColorIndex, p_dpDrawProperty.ShapeBorderColorIndex, p_dpDrawProperty.ShapeBorderThickness, p_dpDrawProperty.ShapeBorderType);
                         // Places the shape in a 30×20 box at (6,16), which runs to (36,36) and
                         // matches the extent of the line previews.
-                        p1DrawShape.Bounds = new System.Drawing.RectangleF(6, 16, 30, 20);
+                        shape.Bounds = new System.Drawing.RectangleF(6, 16, 30, 20);
                         p_gGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                         // These quality settings stay on the Graphics of this paint call only.
                         // Every other paint event gets a new Graphics with default settings.
                         p_gGraphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                         p_gGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                        p1DrawShape.Draw(p_gGraphics);
-                        p1DrawShape.Dispose();
-                        p1DrawShape = null;
+                        shape.Draw(p_gGraphics);
+                        shape.Dispose();
+                        shape = null;
 
                         break;
                     }
 
                 case ixtalio.ToolType.LineTool:
                     {
-                        System.Drawing.Pen p1LineHorzLinePen = null;
+                        System.Drawing.Pen linePen = null;
                         // GetNewLinePen hands back a new Pen, and this method disposes it after
                         // drawing.
-                        p1LineHorzLinePen = p_dpDrawProperty.GetNewLinePen();
-                        p_gGraphics.DrawLine(p1LineHorzLinePen, 4, 36, 36, 16);
-                        p1LineHorzLinePen.Dispose();
-                        p1LineHorzLinePen = null;
+                        linePen = p_dpDrawProperty.GetNewLinePen();
+                        p_gGraphics.DrawLine(linePen, 4, 36, 36, 16);
+                        linePen.Dispose();
+                        linePen = null;
                         break;
                     }
             }
