@@ -263,20 +263,20 @@ namespace ixtalio
 			string[] files = Directory.GetFiles(p_strSourceDir);
 			string[] directories = Directory.GetDirectories(p_strSourceDir);
 
-			string tempFile, tempFileDir;
+			string strFileName, strDestFilePath;
 			foreach (string strSourceFile in files)
 			{
-				tempFile = Path.GetFileName(strSourceFile);
-				tempFileDir = Path.Combine(p_strDestDir, tempFile);
-				File.Copy(strSourceFile, tempFileDir);
+				strFileName = Path.GetFileName(strSourceFile);
+				strDestFilePath = Path.Combine(p_strDestDir, strFileName);
+				File.Copy(strSourceFile, strDestFilePath);
 			}
 
-			string tempDir, tempDirDir;
+			string strDirName, strDestSubDir;
 			foreach (string strSourceDir in directories)
 			{
-				tempDir = Path.GetFileName(strSourceDir);
-				tempDirDir = Path.Combine(p_strDestDir, tempDir);
-				CopyDirectory(strSourceDir, tempDirDir);
+				strDirName = Path.GetFileName(strSourceDir);
+				strDestSubDir = Path.Combine(p_strDestDir, strDirName);
+				CopyDirectory(strSourceDir, strDestSubDir);
 			}
 		}
 		/// <summary>
@@ -683,7 +683,7 @@ namespace ixtalio
 				{
 					if (fsRead != null)
 					{
-						((IDisposable)fsRead).Dispose();
+						fsRead.Dispose();
 					}
 
 				}

@@ -192,7 +192,7 @@ namespace ixtalio
 
             labelMessage.Text = m_strMessage;
 
-            return ((Form)this).ShowDialog();
+            return this.ShowDialog();
         }
 
         private void InteractiveBox_KeyDown(object sender, KeyEventArgs e)

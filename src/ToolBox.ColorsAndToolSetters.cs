@@ -309,7 +309,7 @@ namespace ixtalio
 		public void SetSelectorTool()
 		{
             // No tool button matches the selector, so null is passed to leave none checked.
-            OnlyOneCheckToolButton((ComponentFactory.Krypton.Toolkit.KryptonCheckButton)null);
+            OnlyOneCheckToolButton(null);
 			m_enumToolType = ToolType.SelectorTool;
 			SetToolUI();
 
