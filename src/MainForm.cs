@@ -49,7 +49,7 @@ namespace ixtalio
         private InkPanel        m_ipCurrentInkPanel = null;                 // 현재 활성화중인 강의페이지 InkPanel UI 객체
 
         private string          m_strLectureDir = "";
-        private string          m_strLectureFilePath = "";	//강의파일 전체경로명(.olr)
+        private string          m_strLectureFilePath = "";	//강의파일 전체경로명(.otl)
 
         private string          m_strLectureTitle = "";	    //강의 파일 타이틀
 	    private string          m_strLectureType = "";	    //강의 파일 타입
@@ -753,7 +753,7 @@ namespace ixtalio
             {
                 if (lectureDataWriter != null)
                 {
-                    ((IDisposable)lectureDataWriter).Dispose();
+                    lectureDataWriter.Dispose();
                 }
             }
 
@@ -1149,9 +1149,7 @@ namespace ixtalio
                 this.Cursor = Cursors.Default;
             }
 
-            ScrollTabPage activeTabPage = (ScrollTabPage)tcLecturePages.SelectedTab;
-            
-            ActivePage(activeTabPage);
+            ActivePage((ScrollTabPage)tcLecturePages.SelectedTab);
         }
 
         /// <summary>
@@ -1242,8 +1240,7 @@ namespace ixtalio
             // Called first so the TotalFrames read next is up to date.
             activePageItem.GetTotalFrames();
 
-            uint pageTimeMaxValue = activePageItem.TotalFrames;
-            SetTimeLineRange(pageTimeMaxValue);
+            SetTimeLineRange(activePageItem.TotalFrames);
             hsbTimeLine.Value = 0;
 
             hsbTimeLine.SmallChange = 1;
@@ -1340,9 +1337,7 @@ namespace ixtalio
                     break;
 
                 case WorkMode.Stop:
-                    uint point = (uint)hsbTimeLine.Value;
-                    
-                    m_smpStopModeProcessor.GotoByMP3FrameNo(point);
+                    m_smpStopModeProcessor.GotoByMP3FrameNo((uint)hsbTimeLine.Value);
                     break;
             }
         }
@@ -1400,8 +1395,8 @@ namespace ixtalio
             
             // Recording starts only if the countdown dialog ends with OK; any other result leaves
             // the mode as Stop.
-            CountDownForm count = new CountDownForm();
-            result = count.ShowDialog();
+            CountDownForm countDownForm = new CountDownForm();
+            result = countDownForm.ShowDialog();
             if (result == DialogResult.OK)
             {
                 // Play and Stop audio are released before recording so the device and files are
@@ -1554,8 +1549,7 @@ namespace ixtalio
             {
                 case WorkMode.Stop:
                     {
-                        uint point = (uint)hsbTimeLine.Value;
-                        m_smpStopModeProcessor.TimeLineScroll(point);
+                        m_smpStopModeProcessor.TimeLineScroll((uint)hsbTimeLine.Value);
                     }
                 break;
             }
@@ -1814,7 +1808,7 @@ namespace ixtalio
         {
             // New pages use the page size saved as the default, an index into the page size
             // submenu.
-            int lastIndex = Properties.Settings.Default.LastPageSizeType;
+            int lastPageSizeIndex = Properties.Settings.Default.LastPageSizeType;
             
             OpenFileDialog theDialog = new OpenFileDialog();
             theDialog.Multiselect = true;
@@ -1832,7 +1826,7 @@ namespace ixtalio
                     lectureImageFileName = lectureImageFileNames[i];
                     // Each chosen image becomes its own page, in the order the dialog returns the
                     // files.
-                    pageItem = m_pmPageManager.CreateLecturePage(lastIndex, LectureImageType.LectureImage, lectureImageFileName);
+                    pageItem = m_pmPageManager.CreateLecturePage(lastPageSizeIndex, LectureImageType.LectureImage, lectureImageFileName);
 
                     CreateLecturePageUI(pageItem);
                 }
@@ -1858,9 +1852,9 @@ namespace ixtalio
 
         private void miAddWhiteNotePage_Click(object sender, EventArgs e)
         {
-            int lastIndex = Properties.Settings.Default.LastPageSizeType;
+            int lastPageSizeIndex = Properties.Settings.Default.LastPageSizeType;
 
-            PageItem pageItem = m_pmPageManager.CreateLecturePage(lastIndex, LectureImageType.WhiteNote, "");
+            PageItem pageItem = m_pmPageManager.CreateLecturePage(lastPageSizeIndex, LectureImageType.WhiteNote, "");
             CreateLecturePageUI(pageItem);
             
             Updated = true;
@@ -1881,8 +1875,8 @@ namespace ixtalio
 
         private void miAddBlackBoardPage_Click(object sender, EventArgs e)
         {
-            int lastIndex = Properties.Settings.Default.LastPageSizeType;
-            PageItem pageItem = m_pmPageManager.CreateLecturePage(lastIndex, LectureImageType.BlackBoard, "");
+            int lastPageSizeIndex = Properties.Settings.Default.LastPageSizeType;
+            PageItem pageItem = m_pmPageManager.CreateLecturePage(lastPageSizeIndex, LectureImageType.BlackBoard, "");
 
             CreateLecturePageUI(pageItem);
 
@@ -1927,13 +1921,13 @@ namespace ixtalio
                 // Removing the tab does not dispose it, so it is disposed here.
                 selectTabPage.Dispose();
 
-                ScrollTabPage actionTabPage = null;
+                ScrollTabPage lectureTabPage = null;
                 // The count is held in a byte, so renumbering assumes no more than 255 pages.
                 byte pageCount = (byte)tcLecturePages.TabPages.Count;
                 for (byte i = 0; i < pageCount; i++)
                 {
-                    actionTabPage = (ScrollTabPage)tcLecturePages.TabPages[i];
-                    actionTabPage.Text = (i + 1) + " 페이지";
+                    lectureTabPage = (ScrollTabPage)tcLecturePages.TabPages[i];
+                    lectureTabPage.Text = (i + 1) + " 페이지";
                 }
 
                 m_dmDrawManager.DeleteAllDraw();
@@ -2326,18 +2320,18 @@ namespace ixtalio
         /// </summary>
         private void timerUpdatePlayDisplayTimer_Tick(object sender, EventArgs e)
         {
-            uint ticks=m_pmpPlayModeProcessor.TimerTick();
+            uint currentPlayMP3FrameNo=m_pmpPlayModeProcessor.TimerTick();
             
             uint endMP3FrameNo = m_smpStopModeProcessor.SelectionEndMP3FrameNo;
             bool exceed = false;
             if (endMP3FrameNo == uint.MaxValue)
             {
-                if (ticks >= CurrentPageItem.TotalFrames)
+                if (currentPlayMP3FrameNo >= CurrentPageItem.TotalFrames)
                 {
                     exceed = true;
                 }
             }
-            else if (ticks >= endMP3FrameNo)
+            else if (currentPlayMP3FrameNo >= endMP3FrameNo)
             {
                 exceed = true;
             }
@@ -2409,14 +2403,13 @@ namespace ixtalio
         /// </summary>
         private void SetDefaultPageSize(int p_nLastPageSizeIndex)
         {
-            int nLastPageSizeIndex = p_nLastPageSizeIndex;
             ToolStripMenuItem defaultPageSizeMenu = miDefaultPageSize;
             foreach (ToolStripMenuItem menuItem in defaultPageSizeMenu.DropDownItems)
             {
                 menuItem.Checked = false;
             }
             {
-                ToolStripMenuItem menuItem = (ToolStripMenuItem)defaultPageSizeMenu.DropDownItems[nLastPageSizeIndex];
+                ToolStripMenuItem menuItem = (ToolStripMenuItem)defaultPageSizeMenu.DropDownItems[p_nLastPageSizeIndex];
                 menuItem.Checked = true;
             }
         }
@@ -2494,8 +2487,7 @@ namespace ixtalio
             Bitmap drawImage = null;
             Bitmap topDrawImage = null;
 
-            Size pageSize = m_piCurrentPageItem.PageSize;
-            drawImage = new Bitmap(pageSize.Width, m_piCurrentPageItem.PageSize.Height);
+            drawImage = new Bitmap(m_piCurrentPageItem.PageSize.Width, m_piCurrentPageItem.PageSize.Height);
             Graphics g = Graphics.FromImage(drawImage);
             g.Clear(backgroundColor);
 
@@ -2545,8 +2537,7 @@ namespace ixtalio
                 }
 
                 // Delete, cancel and sync are offered only when a selection has both ends set.
-                SelectionType checkedState = m_smpStopModeProcessor.CheckupSelection();
-                if (checkedState == SelectionType.SelectionCompleted)
+                if (m_smpStopModeProcessor.CheckupSelection() == SelectionType.SelectionCompleted)
                 {
                     cmsCancelSelection.Enabled = true;
                     cmsDeleteSelectedArea.Enabled = true;
