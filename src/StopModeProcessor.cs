@@ -221,8 +221,8 @@ namespace ixtalio
             }
 
             float fTime = (float)ValueUtil.ConvertMP3FramesToMilliseconds(p_u32MP3FrameNo) / 1000.0f;
-            long fileLen = Bass.BASS_ChannelSeconds2Bytes(m_channelStop, fTime);
-            Bass.BASS_ChannelSetPosition(m_channelStop, fileLen);
+            long lBytePosition = Bass.BASS_ChannelSeconds2Bytes(m_channelStop, fTime);
+            Bass.BASS_ChannelSetPosition(m_channelStop, lBytePosition);
         }
 
         public void ClearMarkingActionRow()
@@ -1171,8 +1171,8 @@ namespace ixtalio
             bool bDrawCenterPoint = false;
             Point ptDrawPoint = new Point();
 
-            int n32PenMove_ScrollV = 0;
-            int n32PenMove_ScrollH = 0;
+            int n32ViewPortScrollV = 0;
+            int n32ViewPortScrollH = 0;
 
             // A do-while is used so that packets at frame 0 are replayed even when the target
             // frame is 0. Frames run from 0 through the target inclusive. Each drawing is rebuilt
@@ -1192,8 +1192,8 @@ namespace ixtalio
                         switch (piPacket.PacketType)
                         {
                             case (int)PacketType.PageViewPortChange:
-                                n32PenMove_ScrollV = (int)piPacket.FloatParam1;
-                                n32PenMove_ScrollH = (int)piPacket.FloatParam2;
+                                n32ViewPortScrollV = (int)piPacket.FloatParam1;
+                                n32ViewPortScrollH = (int)piPacket.FloatParam2;
                                 break;
                             case (int)PacketType.PointerStickStart:
                                 bDrawCenterPoint = true;
@@ -1217,8 +1217,8 @@ namespace ixtalio
             // The viewport and pointer-stick state come from the last matching packets seen up to
             // the target frame. They are applied once after the replay rather than once per
             // packet.
-            CurrentScrollTabPage.VerticalScroll.Value = n32PenMove_ScrollV;
-            CurrentScrollTabPage.HorizontalScroll.Value = n32PenMove_ScrollH;
+            CurrentScrollTabPage.VerticalScroll.Value = n32ViewPortScrollV;
+            CurrentScrollTabPage.HorizontalScroll.Value = n32ViewPortScrollH;
             CurrentScrollTabPage.Refresh();
 
             //해당 위치로 이동
@@ -1743,8 +1743,6 @@ namespace ixtalio
                 m_bmpWaveFormDrawCache = bmpDrawBuffer;
             }
 
-            Bitmap bmpDrawCache = m_bmpWaveFormDrawCache;
-
             // The previous background is disposed before replacement so that each redraw does not
             // leave a bitmap behind.
             if (null != WaveFormPictureBox.BackgroundImage)
@@ -1756,7 +1754,7 @@ namespace ixtalio
             // The cached background is cloned so the selection, position line and time text are
             // drawn onto a copy. The cache keeps only the grid and waveform and can be reused on
             // the next call.
-            WaveFormPictureBox.BackgroundImage = (Bitmap)bmpDrawCache.Clone();
+            WaveFormPictureBox.BackgroundImage = (Bitmap)m_bmpWaveFormDrawCache.Clone();
             graphicsDraw = Graphics.FromImage(WaveFormPictureBox.BackgroundImage);
 
             SelectionType seltype = CheckupSelection();
@@ -1813,9 +1811,9 @@ namespace ixtalio
 
                         // The yellow fill is drawn only for a completed range. A start-only
                         // selection gets just its start line.
-                        SolidBrush shlBrush = new SolidBrush(Color.FromArgb(128, Color.Yellow));
-                        graphicsDraw.FillRectangle(shlBrush, startx, 0, endx-startx, WaveFormPictureBox.Height);
-                        shlBrush.Dispose();
+                        SolidBrush brushSelection = new SolidBrush(Color.FromArgb(128, Color.Yellow));
+                        graphicsDraw.FillRectangle(brushSelection, startx, 0, endx-startx, WaveFormPictureBox.Height);
+                        brushSelection.Dispose();
                     }
 
                     Pen pnSelection = new Pen(Color.Yellow);
@@ -1848,26 +1846,26 @@ namespace ixtalio
                     "TIME:" + ViewUtil.GetMinuteSecondFromMP3Frames(p_DrawMP3FrameNo) + "/" + ViewUtil.GetMinuteSecondFromMP3Frames(u32TotalFrameNo) + 
                     "  FRAMES:" + p_DrawMP3FrameNo + "/" + u32TotalFrameNo;
             SolidBrush brushTimeTextColor = new SolidBrush(Color.White);
-            Pen mPen = new Pen(Color.BlueViolet);
-            mPen.LineJoin = LineJoin.Round;
-            GraphicsPath Path = new GraphicsPath();
+            Pen pnTextOutline = new Pen(Color.BlueViolet);
+            pnTextOutline.LineJoin = LineJoin.Round;
+            GraphicsPath textPath = new GraphicsPath();
             GraphicsPath glowPath = null;
             graphicsDraw.SmoothingMode = SmoothingMode.AntiAlias;
-            Path.AddString(strTimeText, new FontFamily("굴림체"), (int)FontStyle.Bold, 12, new Point(20, 40), StringFormat.GenericTypographic);
+            textPath.AddString(strTimeText, new FontFamily("굴림체"), (int)FontStyle.Bold, 12, new Point(20, 40), StringFormat.GenericTypographic);
             // The text is drawn as a wide, semi-transparent violet outline with a narrower white
             // fill on top, so it stays readable over the waveform.
-            glowPath = (GraphicsPath)Path.Clone();
-            mPen.Width = 5;
-            glowPath.Widen(mPen);
-            mPen.Width = 1.2f;
-            Path.Widen(mPen);
+            glowPath = (GraphicsPath)textPath.Clone();
+            pnTextOutline.Width = 5;
+            glowPath.Widen(pnTextOutline);
+            pnTextOutline.Width = 1.2f;
+            textPath.Widen(pnTextOutline);
             brushTimeTextColor.Color = Color.FromArgb(244 - 20, Color.BlueViolet);
             graphicsDraw.FillPath(brushTimeTextColor, glowPath);
             brushTimeTextColor.Color = Color.White;
-            graphicsDraw.FillPath(brushTimeTextColor, Path);
-            Path.Dispose();
+            graphicsDraw.FillPath(brushTimeTextColor, textPath);
+            textPath.Dispose();
             glowPath.Dispose();
-            mPen.Dispose();
+            pnTextOutline.Dispose();
             brushTimeTextColor.Dispose();
 
             graphicsDraw.Dispose();
