@@ -141,15 +141,13 @@ namespace ixtalio
 			DateTime currentTime = System.DateTime.Now;
 			// The repository subfolder name is the year in four digits, a Korean year marker, then
 			// the month in two digits, for example 2024년03 for March.
-			string strRepositoryYearMonth = GetSolutionDir(SolutionDirType.IxtalioDataRepositoryDir) + "\\" + String.Format("{0:D4}년{1:D2}", currentTime.Year, currentTime.Month);
-			return strRepositoryYearMonth;
+			return GetSolutionDir(SolutionDirType.IxtalioDataRepositoryDir) + "\\" + String.Format("{0:D4}년{1:D2}", currentTime.Year, currentTime.Month);
 		}
 		public static string GetSolutionRelativeDir(SolutionDirType p_dtDirType, string path)
 		{
 			// Strips the base folder plus its separator; a path outside that base is returned
 			// unchanged.
-			string solutionRelativePath = path.Replace(FileUtil.GetSolutionDir(p_dtDirType) + "\\", "");
-			return solutionRelativePath;
+			return path.Replace(FileUtil.GetSolutionDir(p_dtDirType) + "\\", "");
 		}
 
 		public static Uri GetDirUri(string p_strAbsoluteDir)

@@ -361,8 +361,7 @@ namespace ixtalio
         /// </summary>
         public void SetPosition(int p_nPosition)
         {
-            int iPos = p_nPosition;
-            long longPos = Bass.BASS_ChannelSeconds2Bytes(m_nPlayChannel, iPos);
+            long longPos = Bass.BASS_ChannelSeconds2Bytes(m_nPlayChannel, p_nPosition);
             Bass.BASS_ChannelSetPosition(m_nPlayChannel, longPos);
 
             GetMP3Position();
@@ -430,9 +429,7 @@ namespace ixtalio
         {
             long longPos = Bass.BASS_ChannelGetPosition(m_nPlayChannel);
             double dosecondsPos = Bass.BASS_ChannelBytes2Seconds(m_nPlayChannel, longPos);
-            int iSecondPos = (int)Math.Round(dosecondsPos);
-
-            m_nMP3Position = iSecondPos;
+            m_nMP3Position = (int)Math.Round(dosecondsPos);
         }
 
         /// <summary>
@@ -442,9 +439,7 @@ namespace ixtalio
         {
             long longPos = Bass.BASS_ChannelGetLength(m_nPlayChannel);
             double dosecondsPos = Bass.BASS_ChannelBytes2Seconds(m_nPlayChannel, longPos);
-            int iSecondPos = (int)Math.Round(dosecondsPos);
-
-            m_nMP3Length = iSecondPos;
+            m_nMP3Length = (int)Math.Round(dosecondsPos);
         }
 
         /// <summary>

@@ -581,8 +581,7 @@ namespace ixtalio
             m_enumToolType = ixtalio.ToolType.LineTool;
             // The arrow style comes from the button's Tag, which SetButtonTag fills in. Any button
             // wired here must carry a LineArrow Tag, or the cast throws.
-            LineArrow enumLineArrow = (LineArrow)((ComponentFactory.Krypton.Toolkit.KryptonCheckButton)sender).Tag;
-            m_dpDrawProperty.LineArrow = enumLineArrow;
+            m_dpDrawProperty.LineArrow = (LineArrow)((ComponentFactory.Krypton.Toolkit.KryptonCheckButton)sender).Tag;
             SetToolUI();
             pbPreviewShape.Refresh();
         }
