@@ -41,56 +41,7 @@ namespace ixtalio
         
         public virtual void Draw(Graphics p_gGraphics)
         {
-            // Every Draw call drops all subscribers to these events, so handlers stay attached
-            // only until the next paint.
-            if (DrawStrokesStrokeStart != null)
-            {
-                DrawStrokesStrokeStart = null;
-            }
-            if (DrawStrokesStrokePoint != null)
-            {
-                DrawStrokesStrokePoint = null;
-            }
-            if (DrawStrokesStrokeEnd != null)
-            {
-                DrawStrokesStrokeEnd = null;
-            }
-            if (DrawMove != null)
-            {
-                DrawMove = null;
-            }
-            if (DrawBoundsChanged != null)
-            {
-                DrawBoundsChanged = null;
-            }
-            if (DrawLinePointChanging != null)
-            {
-                DrawLinePointChanging = null;
-            }
-            if (DrawLinePointChanged != null)
-            {
-                DrawLinePointChanged = null;
-            }
-            if (DrawMediaPlay != null)
-            {
-                DrawMediaPlay = null;
-            }
-            if (DrawMediaPause != null)
-            {
-                DrawMediaPause = null;
-            }
-            if (DrawMediaStop != null)
-            {
-                DrawMediaStop = null;
-            }
-            if (DrawMediaPosition != null)
-            {
-                DrawMediaPosition = null;
-            }
-            if (DrawMouseDown != null)
-            {
-                DrawMouseDown = null;
-            }
+            // The base draws nothing, and painting leaves the event subscribers attached.
         }
 
         public byte ResourceNo { get { return m_byteResourceNo; } set { m_byteResourceNo = value; } }
