@@ -53,10 +53,8 @@ namespace ixtalio
             {
                 m_dpFontProperty.FontOpacity = int.Parse(xUtilMainXml["text", "opacity"]);
             }
-            if (xUtilMainXml["text"] != "")
-            {
-                m_strCotentText = xUtilMainXml["text"];
-            }
+            // The text is taken as saved, so an edit that empties it clears the drawn text.
+            m_strCotentText = xUtilMainXml["text"];
         }
 
         public override void EditContent()
@@ -86,7 +84,6 @@ namespace ixtalio
         /// <param name="p_gGraphics">그림을 그릴 Graphics를 지정해 준다</param>
         public override void Draw(Graphics p_gGraphics)
         {
-            // The base Draw is not called, so event subscribers here are not cleared on paint.
             if (m_strCotentText != "" && m_boolEdit == false)
             {
                 p_gGraphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;

@@ -54,7 +54,13 @@ namespace ixtalio.Tests
                 MainFormDriver.Call(te, "LoadXML", strPath);
                 Assert.Equal("A㉩", MainFormDriver.Field<TextBox>(te, "tbContent").Text);
                 Assert.True(MainFormDriver.Field<KryptonCheckButton>(te, "btnFontBold").Checked);
+                // An edit that empties the text, reread as EditContent does after saving, leaves
+                // the page's text box nothing to draw.
+                MainFormDriver.Field<TextBox>(te, "tbContent").Text = "";
+                te.SaveXML(strPath);
             }
+            MainFormDriver.Call(drText, "LoadXMLFile");
+            Assert.Equal("", MainFormDriver.Field<string>(drText, "m_strCotentText"));
         }
 
         // Tab on an active page collapses the action panel and, through it, the audio panel; Tab again opens both.
