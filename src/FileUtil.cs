@@ -601,9 +601,10 @@ namespace ixtalio
 
 		/// <summary>
 		/// Packs the whole work master folder into a password-protected archive. Zip64 is off, so
-		/// the archive stays readable by plain zip readers. Any error is swallowed.
+		/// the archive stays readable by plain zip readers. An error is shown in a message box and
+		/// gives false, so it needs to be called where UI is allowed.
 		/// </summary>
-		public static void CreateLectureFile(string p_strLectureFilePath)
+		public static bool CreateLectureFile(string p_strLectureFilePath)
 		{
 			try
 			{
@@ -622,9 +623,12 @@ namespace ixtalio
 				ZipStream.Close();
 				fs.Close();
 			}
-			catch(Exception)
+			catch(Exception exc)
 			{
+				MessageBox.Show(exc.Message);
+				return false;
 			}
+			return true;
 		}
 
 		private static void CompressSubFiles(ZipOutputStream p_zsZipOutputStream, string p_strRootPath, string p_strTargetPath)

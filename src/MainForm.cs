@@ -359,6 +359,12 @@ namespace ixtalio
                 if (result == DialogResult.OK)
                 {
                     SaveLecture(false);
+                    // A save that was dropped leaves the lecture modified, and the edit does not
+                    // start.
+                    if (m_boolUpdated)
+                    {
+                        return;
+                    }
                 }
                 else if (result == DialogResult.Cancel)
                 {
@@ -719,7 +725,13 @@ namespace ixtalio
 
             // The package is built from the work folder only after the XML and every page have
             // been saved.
-            FileUtil.CreateLectureFile(m_strLectureFilePath);
+            // A package that could not be written ends the save here, and the lecture stays
+            // modified.
+            if (FileUtil.CreateLectureFile(m_strLectureFilePath) == false)
+            {
+                this.Cursor = Cursors.Default;
+                return;
+            }
 
             string firstPageBgImagePath = "";
             if (m_pmPageManager.GetPageCount() > 0)
@@ -800,6 +812,12 @@ namespace ixtalio
             else if (checkResult == DialogResult.OK)
             {
                 SaveLecture(false);
+                // A save that was dropped leaves the lecture modified, and the form stays open.
+                if (m_boolUpdated)
+                {
+                    e.Cancel = true;
+                    return;
+                }
             }
 
             // Cleanup errors are only shown, never rethrown, so the form still closes.
@@ -1582,14 +1600,18 @@ namespace ixtalio
         private void miOpenLecture_Click(object sender, EventArgs e)
         {
             DialogResult result = DialogResult.None;
-            // Save or discard clears the current lecture before the dialog opens. Cancel leaves
-            // everything unchanged.
+            // Save or discard clears the current lecture before the dialog opens. Cancel, or a
+            // save that was dropped, leaves everything unchanged.
             if (m_boolUpdated)
             {
                 result = InteractiveBox.Choice("내용이 수정되었습니다. 저장할까요 ?");
                 if (result == DialogResult.OK)
                 {
                     SaveLecture(false);
+                    if (m_boolUpdated)
+                    {
+                        return;
+                    }
                     NewLecture();
                 }
 
@@ -1726,6 +1748,10 @@ namespace ixtalio
                 if (result == DialogResult.OK)
                 {
                     SaveLecture(false);
+                    if (m_boolUpdated)
+                    {
+                        return;
+                    }
                     NewLecture();
                 }
                 else if (result == DialogResult.No)

@@ -171,6 +171,43 @@ namespace ixtalio.Tests
             }
         }
 
+        // A save that is dropped, because the package cannot be written or the lecture info is
+        // cancelled, leaves the lecture modified; closing then keeps the window and the work folder.
+        [Fact]
+        public void ADroppedSaveLeavesTheLectureModifiedAndClosingKeepsItsWork()
+        {
+            string dir = NewLectureDir();
+            try
+            {
+                using (MainForm f = OpenWithLectureDir(dir))
+                {
+                    MainFormDriver.Click(f, "miAddWhiteNotePage_Click");
+                    // A folder holds the lecture file's name, so the package cannot be written.
+                    Directory.CreateDirectory(Path.Combine(dir, "0000000001.otl"));
+                    using (MainFormDriver.Answer(form => DialogResult.OK))
+                    {
+                        MainFormDriver.Click(f, "miSaveLecture_Click");
+                    }
+                    Assert.True(f.Updated);
+
+                    // Save at the close prompt, then cancel the lecture info it asks for.
+                    Set(f, "m_strLectureTitle", "");
+                    FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                    using (MainFormDriver.Answer(form => form is LectureInfo ? DialogResult.Cancel : DialogResult.OK))
+                    {
+                        MainFormDriver.Call(f, "MainForm_FormClosing", f, closing);
+                    }
+                    Assert.True(closing.Cancel);
+                    Assert.True(f.Updated);
+                    Assert.True(Directory.Exists(Native(f.CurrentPageItem.GetPagePath())));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void TheDefaultPageSizeIsSavedAndSizesTheNextPage()
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 // Mono's Windows Forms drives one X connection: the test classes, which build forms, run one
@@ -56,6 +57,29 @@ namespace ixtalio.Tests
         public static void Click(object o, string handler)
         {
             Call(o, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Answers each modal dialog that opens while it runs, a tenth of a second after it shows,
+        /// with what the function gives for it, as a person's click would.
+        /// </summary>
+        public static Timer Answer(Func<Form, DialogResult> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal)
+                    {
+                        open.DialogResult = answer(open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         public static T Field<T>(object o, string name)
