@@ -1965,8 +1965,19 @@ namespace ixtalio
 
                 if (tcLecturePages.TabPages.Count > 0)
                 {
-                    // Selecting the last tab activates it through SelectedIndexChanged.
-                    tcLecturePages.SelectedIndex = tcLecturePages.TabCount - 1;
+                    // Selecting the last tab activates it through SelectedIndexChanged. Where the
+                    // removal has already selected it, no event comes, and it is activated here
+                    // again after the clearing above.
+                    int nowIndex = tcLecturePages.SelectedIndex;
+                    int newIndex = tcLecturePages.TabCount - 1;
+                    if (nowIndex != newIndex)
+                    {
+                        tcLecturePages.SelectedIndex = newIndex;
+                    }
+                    else
+                    {
+                        ActivePage((ScrollTabPage)tcLecturePages.TabPages[nowIndex]);
+                    }
                 }
                 else
                 {

@@ -208,6 +208,27 @@ namespace ixtalio.Tests
             }
         }
 
+        // Deleting the last page, the selected one, shows the page before it with its action rows.
+        [Fact]
+        public void DeletingTheLastPageShowsThePageBeforeItWithItsRows()
+        {
+            using (MainForm f = MainFormDriver.Open())
+            {
+                Assert.NotEqual(IntPtr.Zero, Tabs(f).Handle);
+                MainFormDriver.Click(f, "miAddWhiteNotePage_Click");
+                PageItem first = f.CurrentPageItem;
+                first.CreateAction((byte)ActionType.StrokesGroupCreate, 10, 1);
+                first.InsertPlayedModifyPart();
+                MainFormDriver.Click(f, "miAddBlackBoardPage_Click");
+                using (MainFormDriver.Answer(form => DialogResult.OK))
+                {
+                    MainFormDriver.Click(f, "miDeleteCurrentPage_Click");
+                }
+                Assert.Same(first, f.CurrentPageItem);
+                Assert.Equal(1, f.ActionListDataGridView.Rows.Count);
+            }
+        }
+
         [Fact]
         public void TheDefaultPageSizeIsSavedAndSizesTheNextPage()
         {
