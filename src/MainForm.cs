@@ -411,6 +411,18 @@ namespace ixtalio
             else
             {
                 FileUtil.ClearDirectory(FileUtil.GetSolutionDir(SolutionDirType.IxtalioDataWorkTempDir));
+
+                // The master is unchanged, so the audio released above is rebuilt for the current
+                // page in the usual order, and the cursor stays where it was.
+                if (m_piCurrentPageItem != null)
+                {
+                    uint selectionPointMP3FrameNo = m_smpStopModeProcessor.SelectionPointMP3FrameNo;
+                    m_smpStopModeProcessor.Init();
+                    m_pmpPlayModeProcessor.OuterChannelStop = m_smpStopModeProcessor.ChannelStop;
+                    m_pmpPlayModeProcessor.Init();
+                    Thread.Sleep(500);
+                    m_smpStopModeProcessor.GotoByMP3FrameNo(selectionPointMP3FrameNo);
+                }
             }
         }
 

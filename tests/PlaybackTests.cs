@@ -214,6 +214,24 @@ namespace ixtalio.Tests
             }
         }
 
+        // The scenario editor releases the audio; cancelling it gives the page its audio back,
+        // with the cursor where it was.
+        [Fact]
+        public void CancellingTheScenarioEditorKeepsThePagesAudio()
+        {
+            using (MainForm f = RecordedForm())
+            {
+                f.Updated = false;
+                Stop(f).GotoByMP3FrameNo(30);
+                using (MainFormDriver.Answer(form => DialogResult.Cancel))
+                {
+                    MainFormDriver.Click(f, "btnScenario_Click");
+                }
+                Assert.NotEqual(0, Stop(f).ChannelStop);
+                Assert.Equal(30u, Stop(f).SelectionPointMP3FrameNo);
+            }
+        }
+
         [Fact]
         public void TheWaveFormCursorShowsThePageAsAtThatFrame()
         {
